@@ -832,14 +832,12 @@ namespace SalesSystem
                                     }
                                 }
 
-                                // A hyphen goes between tens and ones, as in "Thirty-Four". With
-                                // no tens, "Hundred " is followed straight by "-One", giving "One
-                                // Hundred -One" for 101.
+                                // A hyphen goes between tens and ones, as in "Thirty-Four".
                                 if (onesString != "")
                                 {
                                     // Each group is put in front of the text built so far, because
                                     // groups are read from right to left.
-                                    strEnString = hundredString + tensString.Trim() + "-" + onesString + enUnit[i] + " " + strEnString;
+                                    strEnString = hundredString + tensString.Trim() + (tensString != "" ? "-" : "") + onesString + enUnit[i] + " " + strEnString;
                                 }
                                 else
                                 {
@@ -979,9 +977,7 @@ namespace SalesSystem
             {
                 if (txt.Text.Trim() == "")
                     return false;
-                // The '.' in this pattern is not escaped, so any single character may sit between
-                // the digit groups.
-                System.Text.RegularExpressions.Regex regExp1 = new System.Text.RegularExpressions.Regex(@"^[-]?\d+(.\d+)?$");//验证是否为可带负号的小数
+                System.Text.RegularExpressions.Regex regExp1 = new System.Text.RegularExpressions.Regex(@"^[-]?\d+(\.\d+)?$");//验证是否为可带负号的小数
                 if (!regExp1.IsMatch(txt.Text.Trim()))
                 {
                     MessageBox.Show("此处应输入的是数字类型！");

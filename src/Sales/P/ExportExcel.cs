@@ -483,7 +483,7 @@ namespace SalesSystem.Sales.P
 
                 // The template's item table starts on sheet row 10 (1-based).
                 int NROW = 10;
-                int intTot1 = 0; int intTot2 = 0;
+                int intTot1 = 0; decimal decTot2 = 0;
                 strSql = "select PC_CD_NO,PC_ShipperName,PC_ConsigneeName,PC_PCS,";
                 strSql += "cast(PC_WT as real)PC_WT,cast(PC_Value as real)PC_Value,PC_CCY_Code,PC_GoodsName ";
                 strSql = strSql + "from TB_TransTruckDet where PC_No='" + SqlText(CurrPC_NO) + "'";
@@ -498,10 +498,9 @@ namespace SalesSystem.Sales.P
                         mysheet.Cells[NROW, 3] = DataSetA.Tables[0].Rows[i]["PC_ConsigneeName"].ToString();
                         mysheet.Cells[NROW, 4] = DataSetA.Tables[0].Rows[i]["PC_PCS"].ToString();
                         mysheet.Cells[NROW, 5] = DataSetA.Tables[0].Rows[i]["PC_WT"].ToString();
-                        // Each row's pieces and weight are cast to int before they are added, so
-                        // fractions are dropped per row: weights 2.7 and 3.9 total 5, not 6.
+                        // Pieces are whole numbers, weights keep their fractions.
                         intTot1 += (int)Microsoft.VisualBasic.Conversion.Val(DataSetA.Tables[0].Rows[i]["PC_PCS"].ToString());
-                        intTot2 += (int)Microsoft.VisualBasic.Conversion.Val(DataSetA.Tables[0].Rows[i]["PC_WT"].ToString());
+                        decTot2 += (decimal)Microsoft.VisualBasic.Conversion.Val(DataSetA.Tables[0].Rows[i]["PC_WT"].ToString());
                         mysheet.Cells[NROW, 6] = DataSetA.Tables[0].Rows[i]["PC_Value"].ToString();
                         mysheet.Cells[NROW, 7] = DataSetA.Tables[0].Rows[i]["PC_CCY_Code"].ToString();
                         // The package type is fixed text for every row.
@@ -517,7 +516,7 @@ namespace SalesSystem.Sales.P
                     // Totals go to the header area on row 7 and are written only when there are
                     // detail rows.
                     mysheet.Cells[7, 2] = intTot1.ToString();
-                    mysheet.Cells[7, 4] = intTot2.ToString();
+                    mysheet.Cells[7, 4] = decTot2.ToString();
                 }
 
                 mybook.Save();

@@ -1223,7 +1223,7 @@ namespace SalesSystem.Sales.Q
                 }
                 if (strAorE =="E")
                 {
-                    dt_RecItem.Tables[0].Rows.RemoveAt(rows);
+                    dt_RecItem.Tables[0].Rows.Remove(gridView3.GetDataRow(rows));
                     this.btnEdit.Enabled = false;
                     this.btnDelete.Visible = true;
                     this.btnAdd.Enabled = true;
@@ -1470,7 +1470,7 @@ namespace SalesSystem.Sales.Q
                 rows = gridView3.FocusedRowHandle;
                 str_RT_Code = gridView3.GetDataRow(gridView3.FocusedRowHandle)["RT_CODE"].ToString();
 
-                if (gridView3.GetDataRow(gridView3.FocusedRowHandle)["RP_Rec_Name"].ToString() == "提货费")
+                if (gridView3.GetDataRow(gridView3.FocusedRowHandle)["RP_Rec_Code"].ToString() == "5001")
                 {
                     OptPick.Checked = true;
                     Com_Stock.Text = VarAbstr.GetInfoName(gridView3.GetDataRow(gridView3.FocusedRowHandle)["RT_CODE"].ToString(), "-") + '-' + VarAbstr.GetInfoName(gridView3.GetDataRow(gridView3.FocusedRowHandle)["RT_NAME"].ToString(), "-");

@@ -294,10 +294,11 @@ namespace SalesSystem.Sales.Q
             // The focused handle is taken before the tab switch and gridViewCilck_Execute, and
             // every later read uses this saved handle.
             int index = gridView1.FocusedRowHandle;
-            // Buttons map to tabs by intType - 1, so LoadBaseData(2) selects tab index 1. The
-            // switch and the call below run before the number and approval checks, so the tab
-            // changes even when editing is then refused.
-            TabPage.SelectedTabPageIndex = intType - 1;
+            // Each type selects the tab that shows it, as in gridViewCilck_Execute: types 1, 2, 3
+            // go to tabs 2, 8, 9 and types 4 to 8 to tabs 3 to 7. The switch and the call below
+            // run before the number and approval checks, so the tab changes even when editing is
+            // then refused.
+            TabPage.SelectedTabPageIndex = new int[] { 0, 2, 8, 9, 3, 4, 5, 6, 7 }[intType];
             gridViewCilck_Execute();
             string strRPNo = gridView1.GetDataRow(index)["RP_NO"].ToString().Trim();
             if (strRPNo == "")

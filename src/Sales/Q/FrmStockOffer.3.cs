@@ -1,18 +1,14 @@
 using System;
 using System.Data;
 using System.Drawing;
-using SalesSystem.DB;
 using System.Windows.Forms;
 using DevExpress.XtraGrid;
 using DevExpress.XtraBars;
-using SalesSystem.SalesBiz;
-using SalesSystem.DBUtility;
 
 using DevExpress.XtraGrid.Views.Grid;
 using DevExpress.XtraGrid.Views.Grid.ViewInfo;
 
 using Aspose.Cells;
-using SalesSystem.ClassCs;
 
 
 namespace SalesSystem.Sales.Q

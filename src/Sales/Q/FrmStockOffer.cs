@@ -175,6 +175,8 @@ namespace SalesSystem.Sales.Q
                 // applied until the next search.
                 string strSQLA = pageControls1.GetListByPagerQuery_Asc(txtSQL, "A5");
                 DataSet SetA = VarAbstr.GetDataSetbysql(strSQLA, "");
+                // mrc follows the page shown, so Print draws this page.
+                mrc = SetA;
                 gridControl1.DataSource = SetA.Tables[0].DefaultView;
             }
             catch (Exception ex)
@@ -290,6 +292,77 @@ namespace SalesSystem.Sales.Q
         private void pdDocument_EndPrint(object sender, System.Drawing.Printing.PrintEventArgs e)
         {
             pagerows = 0;
+        }
+
+        /// <summary>
+        /// 打印页事件: a title, the captions of gridView1's visible columns and the rows of the list
+        /// page in mrc. pagerows counts the rows still to draw, so rows that do not fit go on the
+        /// next sheet.
+        /// </summary>
+        private void pdDocument_PrintPage(object sender, System.Drawing.Printing.PrintPageEventArgs e)
+        {
+            try
+            {
+                DataTable dt = this.mrc.Tables[0];
+                System.Collections.Generic.List<DevExpress.XtraGrid.Columns.GridColumn> cols = new System.Collections.Generic.List<DevExpress.XtraGrid.Columns.GridColumn>();
+                for (int i = 0; i < gridView1.Columns.Count; i++)
+                {
+                    if (gridView1.Columns[i].Visible && dt.Columns.Contains(gridView1.Columns[i].FieldName))
+                        cols.Add(gridView1.Columns[i]);
+                }
+                cols.Sort((a, b) => a.VisibleIndex.CompareTo(b.VisibleIndex));
+                float total = 0;
+                foreach (DevExpress.XtraGrid.Columns.GridColumn c in cols)
+                    total += Math.Max(c.Width, 20);
+
+                using (Font titleFont = new Font("微软雅黑", 14F, FontStyle.Bold))
+                using (Font headFont = new Font("微软雅黑", 8F, FontStyle.Bold))
+                using (Font font = new Font("微软雅黑", 8F))
+                using (StringFormat sf = new StringFormat(StringFormatFlags.NoWrap))
+                {
+                    sf.Trimming = StringTrimming.EllipsisCharacter;
+                    sf.LineAlignment = StringAlignment.Center;
+                    float left = e.MarginBounds.Left;
+                    float y = e.MarginBounds.Top;
+                    float scale = total > 0 ? e.MarginBounds.Width / total : 1;
+                    float rowH = font.GetHeight(e.Graphics) + 6;
+                    e.Graphics.DrawString("货代协议报价  第 " + pageControls1.CurrentPage + " 页", titleFont, Brushes.Black, left, y);
+                    y += titleFont.GetHeight(e.Graphics) + 10;
+
+                    float x = left;
+                    foreach (DevExpress.XtraGrid.Columns.GridColumn c in cols)
+                    {
+                        RectangleF r = new RectangleF(x, y, Math.Max(c.Width, 20) * scale, rowH);
+                        e.Graphics.FillRectangle(Brushes.Silver, r);
+                        e.Graphics.DrawRectangle(Pens.Gray, r.X, r.Y, r.Width, r.Height);
+                        e.Graphics.DrawString(c.Caption, headFont, Brushes.Black, r, sf);
+                        x += r.Width;
+                    }
+                    y += rowH;
+
+                    int row = dt.Rows.Count - pagerows;
+                    while (row < dt.Rows.Count && y + rowH <= e.MarginBounds.Bottom)
+                    {
+                        x = left;
+                        foreach (DevExpress.XtraGrid.Columns.GridColumn c in cols)
+                        {
+                            RectangleF r = new RectangleF(x, y, Math.Max(c.Width, 20) * scale, rowH);
+                            e.Graphics.DrawRectangle(Pens.Gray, r.X, r.Y, r.Width, r.Height);
+                            e.Graphics.DrawString(dt.Rows[row][c.FieldName].ToString(), font, Brushes.Black, r, sf);
+                            x += r.Width;
+                        }
+                        y += rowH;
+                        row++;
+                    }
+                    pagerows = dt.Rows.Count - row;
+                    e.HasMorePages = pagerows > 0;
+                }
+            }
+            catch (System.Exception ex)
+            {
+                e.HasMorePages = false;
+                MessageBox.Show(ex.Message, "出错了", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+            }
         }
 
         private void btnAddnew_ItemClick(object sender, ItemClickEventArgs e)

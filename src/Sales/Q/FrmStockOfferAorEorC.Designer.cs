@@ -234,6 +234,7 @@ namespace SalesSystem.Sales.Q
             this.BalanceDays.Properties.TextEditStyle = DevExpress.XtraEditors.Controls.TextEditStyles.DisableTextEditor;
             this.BalanceDays.Size = new System.Drawing.Size(45, 23);
             this.BalanceDays.TabIndex = 18;
+            this.BalanceDays.TextChanged += new System.EventHandler(this.BalanceDays_TextChanged);
             // 
             // com_CarType
             // 
@@ -314,6 +315,7 @@ namespace SalesSystem.Sales.Q
             this.PaymentDay.Properties.Appearance.Options.UseFont = true;
             this.PaymentDay.Size = new System.Drawing.Size(54, 23);
             this.PaymentDay.TabIndex = 20;
+            this.PaymentDay.TextChanged += new System.EventHandler(this.PaymentDay_TextChanged);
             // 
             // VolumeWeightRate
             // 
@@ -335,6 +337,7 @@ namespace SalesSystem.Sales.Q
             this.AccountsDay.Properties.Appearance.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
             this.AccountsDay.Size = new System.Drawing.Size(46, 23);
             this.AccountsDay.TabIndex = 21;
+            this.AccountsDay.TextChanged += new System.EventHandler(this.AccountsDay_TextChanged);
             // 
             // labelControl16
             // 
@@ -556,6 +559,7 @@ namespace SalesSystem.Sales.Q
             this.CheckAccoutDay.Properties.Appearance.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
             this.CheckAccoutDay.Size = new System.Drawing.Size(52, 23);
             this.CheckAccoutDay.TabIndex = 19;
+            this.CheckAccoutDay.TextChanged += new System.EventHandler(this.CheckAccoutDay_TextChanged);
             // 
             // RP_Cal_CurrRate
             // 

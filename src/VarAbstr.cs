@@ -134,12 +134,7 @@ namespace SalesSystem
         /// </summary>
         public static string GetSeqNoByYYMM(string prefix)
         {
-            return GetSeqNoByYYMM(prefix, DateTime.Now);
-        }
-
-        public static string GetSeqNoByYYMM(string prefix, DateTime day)
-        {
-            string yymm = day.ToString("yyMM");
+            string yymm = DateTime.Now.ToString("yyMM");
             for (int attempt = 0; ; attempt++)
             {
                 using (DbConnection conn = OpenConnection())

@@ -177,15 +177,22 @@ namespace Aspose.Cells
             }
         }
 
-        /// <summary>The value as the sheet shows it.</summary>
+        /// <summary>The value as the sheet shows it (a formula: its last calculated result).</summary>
         public string StringValue
         {
             get
             {
                 ICell c = Find();
                 if (c == null) return "";
-                IFormulaEvaluator ev = owner.Book.Book.GetCreationHelper().CreateFormulaEvaluator();
-                return new DataFormatter().FormatCellValue(c, ev);
+                var f = new DataFormatter();
+                if (c.CellType != CellType.Formula) return f.FormatCellValue(c);
+                switch (c.CachedFormulaResultType)
+                {
+                    case CellType.Numeric: return f.FormatRawCellContents(c.NumericCellValue, c.CellStyle.DataFormat, c.CellStyle.GetDataFormatString());
+                    case CellType.String: return c.StringCellValue;
+                    case CellType.Boolean: return c.BooleanCellValue ? "TRUE" : "FALSE";
+                    default: return "";
+                }
             }
         }
 

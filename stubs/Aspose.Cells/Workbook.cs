@@ -29,9 +29,24 @@ namespace Aspose.Cells
 
         public WorksheetCollection Worksheets { get; private set; }
 
+        /// <summary>
+        /// Recalculates the formula cells. NPOI's evaluation cache fails at random under Mono
+        /// (negative object hash codes), so a failed pass is retried with a fresh evaluator; if none
+        /// succeeds the results saved in the file stay.
+        /// </summary>
         public void CalculateFormula()
         {
-            Book.GetCreationHelper().CreateFormulaEvaluator().EvaluateAll();
+            for (int i = 0; i < 10; i++)
+            {
+                try
+                {
+                    Book.GetCreationHelper().CreateFormulaEvaluator().EvaluateAll();
+                    return;
+                }
+                catch (IndexOutOfRangeException)
+                {
+                }
+            }
         }
 
         public void Save(string file)

@@ -8,12 +8,10 @@ using System.Globalization;
 using System.Windows.Forms;
 using DevExpress.Utils;
 using DevExpress.XtraEditors.Controls;
-using DevExpress.XtraEditors.Mask;
 using DevExpress.XtraEditors.Repository;
 
 namespace DevExpress.XtraEditors
 {
-    public enum LabelAutoSizeMode { Default, None, Horizontal, Vertical }
     public enum SplitFixedPanel { None, Panel1, Panel2 }
 
     public class LabelControl : Label
@@ -31,7 +29,6 @@ namespace DevExpress.XtraEditors
             };
         }
         public AppearanceObject Appearance { get; private set; }
-        public LabelAutoSizeMode AutoSizeMode { get { return AutoSize ? LabelAutoSizeMode.Default : LabelAutoSizeMode.None; } set { AutoSize = value != LabelAutoSizeMode.None; } }
     }
 
     public class SimpleButton : Button
@@ -48,7 +45,6 @@ namespace DevExpress.XtraEditors
 
     public class PanelControl : Panel, ISupportInitialize
     {
-        BorderStyles border;
         public PanelControl()
         {
             SetStyle(ControlStyles.ResizeRedraw | ControlStyles.OptimizedDoubleBuffer, true);
@@ -56,14 +52,12 @@ namespace DevExpress.XtraEditors
             Appearance.Changed += delegate { Appearance.ApplyTo(this); Invalidate(); };
         }
         public AppearanceObject Appearance { get; private set; }
-        public new BorderStyles BorderStyle { get { return border; } set { border = value; Invalidate(); } }
         public void BeginInit() { }
         public void EndInit() { }
         protected override void OnPaint(PaintEventArgs e)
         {
             base.OnPaint(e);
-            if (border != BorderStyles.NoBorder)
-                ControlPaint.DrawBorder(e.Graphics, ClientRectangle, SystemColors.ControlDark, ButtonBorderStyle.Solid);
+            ControlPaint.DrawBorder(e.Graphics, ClientRectangle, SystemColors.ControlDark, ButtonBorderStyle.Solid);
         }
     }
 
@@ -71,25 +65,16 @@ namespace DevExpress.XtraEditors
     public class GroupControl : PanelControl
     {
         const int CaptionHeight = 22;
-        bool showCaption = true;
-        public GroupControl()
-        {
-            AppearanceCaption = new AppearanceObject();
-            AppearanceCaption.Changed += delegate { Invalidate(); };
-            Padding = new Padding(2, CaptionHeight, 2, 2);
-        }
-        public AppearanceObject AppearanceCaption { get; private set; }
-        public bool ShowCaption { get { return showCaption; } set { showCaption = value; Padding = new Padding(2, value ? CaptionHeight : 2, 2, 2); Invalidate(); } }
+        public GroupControl() { Padding = new Padding(2, CaptionHeight, 2, 2); }
         public override string Text { get { return base.Text; } set { base.Text = value; Invalidate(); } }
         protected override void OnPaint(PaintEventArgs e)
         {
             base.OnPaint(e);
-            if (!showCaption) return;
             Rectangle r = new Rectangle(1, 1, Width - 2, CaptionHeight - 2);
             using (Brush b = new SolidBrush(ControlPaint.Light(SystemColors.Control, 0.3f))) e.Graphics.FillRectangle(b, r);
             e.Graphics.DrawLine(SystemPens.ControlDark, 1, CaptionHeight - 1, Width - 2, CaptionHeight - 1);
-            Font f = AppearanceCaption.Font ?? Appearance.Font ?? Font;
-            Color c = !AppearanceCaption.ForeColor.IsEmpty ? AppearanceCaption.ForeColor : !Appearance.ForeColor.IsEmpty ? Appearance.ForeColor : ForeColor;
+            Font f = Appearance.Font ?? Font;
+            Color c = !Appearance.ForeColor.IsEmpty ? Appearance.ForeColor : ForeColor;
             TextRenderer.DrawText(e.Graphics, Text, new Font(f, FontStyle.Bold), new Rectangle(6, 1, Width - 10, CaptionHeight - 2), c, TextFormatFlags.VerticalCenter | TextFormatFlags.Left | TextFormatFlags.EndEllipsis);
         }
     }
@@ -165,7 +150,7 @@ namespace DevExpress.XtraEditors
             editor.KeyDown += delegate (object s, KeyEventArgs e) { OnKeyDown(e); FilterKeyDown(e); };
             editor.KeyUp += delegate (object s, KeyEventArgs e) { OnKeyUp(e); };
             editor.KeyPress += delegate (object s, KeyPressEventArgs e) { OnKeyPress(e); if (!e.Handled) FilterKeyPress(e); };
-            editor.TextChanged += delegate (object s, EventArgs e) { OnTextChanged(e); props.RaiseEditValueChanged(this); };
+            editor.TextChanged += delegate (object s, EventArgs e) { OnTextChanged(e); };
             editor.Click += delegate (object s, EventArgs e) { OnClick(e); };
             editor.DoubleClick += delegate (object s, EventArgs e) { OnDoubleClick(e); };
             editor.MouseDown += delegate (object s, MouseEventArgs e) { OnMouseDown(e); };
@@ -195,9 +180,9 @@ namespace DevExpress.XtraEditors
             set { if (editor == null) base.Text = value; else editor.Text = value ?? ""; }
         }
         public virtual object EditValue { get { return Text; } set { Text = value == null || value is DBNull ? "" : Convert.ToString(value, CultureInfo.CurrentCulture); } }
-        public event EventHandler EditValueChanged { add { props.EditValueChanged += value; } remove { props.EditValueChanged -= value; } }
         public bool ReadOnly { get { return props.ReadOnly; } set { props.ReadOnly = value; } }
-        public void SelectAll() { TextBox t = editor as TextBox; if (t != null) t.SelectAll(); }
+        /// <summary>Shows a value without raising the change events of a user edit (grid editor opening).</summary>
+        internal virtual void LoadText(string text) { Text = text; }
 
         protected virtual bool DrawsBorder { get { return !inGrid; } }
         protected override void OnGotFocus(EventArgs e) { base.OnGotFocus(e); if (editor.CanFocus) editor.Focus(); }
@@ -231,8 +216,7 @@ namespace DevExpress.XtraEditors
         void FilterKeyPress(KeyPressEventArgs e)
         {
             if (char.IsControl(e.KeyChar)) return;
-            if (props.ReadOnly || TextStyle != TextEditStyles.Standard) { e.Handled = true; return; }
-            if (props.Mask.MaskType == MaskType.Numeric && !char.IsDigit(e.KeyChar) && e.KeyChar != '.' && e.KeyChar != '-') e.Handled = true;
+            if (props.ReadOnly || TextStyle != TextEditStyles.Standard) e.Handled = true;
         }
 
         /// <summary>Width taken by buttons at the right edge.</summary>
@@ -266,8 +250,6 @@ namespace DevExpress.XtraEditors
         internal override TextEditStyles TextStyle { get { return Properties.TextEditStyle; } }
         protected virtual bool ShowsButtons { get { return true; } }
 
-        /// <summary>Raises ButtonClick for the button, as a click on it does.</summary>
-        public void PerformClick(EditorButton button) { OnButtonPressed(button); }
         protected virtual void OnButtonPressed(EditorButton button) { Properties.RaiseButtonClick(this, new ButtonPressedEventArgs(button)); }
 
         protected override void ApplyProperties()
@@ -278,9 +260,8 @@ namespace DevExpress.XtraEditors
             buttons.Clear();
             foreach (EditorButton eb in Properties.Buttons)
             {
-                if (!eb.Visible) continue;
                 EditorButton cur = eb;
-                Button b = new Button { Text = eb.Face, TabStop = false, FlatStyle = FlatStyle.System, Tag = eb, Enabled = eb.Enabled && !Properties.ReadOnly, Font = new Font(SystemFonts.DefaultFont.FontFamily, 7f) };
+                Button b = new Button { Text = eb.Face, TabStop = false, FlatStyle = FlatStyle.System, Tag = eb, Enabled = !Properties.ReadOnly, Font = new Font(SystemFonts.DefaultFont.FontFamily, 7f) };
                 b.Click += delegate { if (!ReadOnly) OnButtonPressed(cur); };
                 buttons.Add(b);
                 Controls.Add(b);
@@ -293,7 +274,7 @@ namespace DevExpress.XtraEditors
             foreach (Button b in buttons)
             {
                 EditorButton eb = (EditorButton)b.Tag;
-                int w = eb.Width > 0 ? eb.Width : Math.Max(18, TextRenderer.MeasureText(eb.Face, b.Font).Width + 6);
+                int w = Math.Max(18, TextRenderer.MeasureText(eb.Face, b.Font).Width + 6);
                 x -= w;
                 int m = DrawsBorder ? 1 : 0;
                 b.SetBounds(x, m, w, Math.Max(1, Height - 2 * m));
@@ -354,6 +335,7 @@ namespace DevExpress.XtraEditors
             {
                 if (editor == null) { base.Text = value; return; }
                 string v = value ?? "";
+                bool was = syncing;
                 syncing = true;
                 try
                 {
@@ -362,15 +344,22 @@ namespace DevExpress.XtraEditors
                     else if (Combo.SelectedIndex != -1) Combo.SelectedIndex = -1;
                     if (Combo.Text != v) Combo.Text = v;
                 }
-                finally { syncing = false; }
+                finally { syncing = was; }
                 ValueChanged();
             }
+        }
+
+        internal override void LoadText(string text)
+        {
+            syncing = true;
+            try { Text = text; } finally { syncing = false; }
+            lastText = Combo.Text; lastIndex = IndexOfText(lastText);
         }
 
         /// <summary>SelectedIndexChanged: when the chosen item changes, or the value is set to text outside the list.</summary>
         void ValueChanged()
         {
-            if (syncing) return;
+            if (syncing || (inGrid && !Visible)) return;
             string t = Combo.Text; int i = IndexOfText(t);
             bool raise = i != lastIndex || (!typing && i < 0 && t != lastText);
             lastIndex = i; lastText = t;
@@ -382,7 +371,6 @@ namespace DevExpress.XtraEditors
             base.ApplyProperties();
             ComboBox c = Combo;
             c.MaxLength = props.MaxLength;
-            c.MaxDropDownItems = Math.Max(1, Properties.DropDownRows);
             bool same = c.Items.Count == Properties.Items.Count;
             for (int i = 0; same && i < c.Items.Count; i++) same = Equals(c.Items[i], Properties.Items[i] ?? "");
             if (same) return;
@@ -439,11 +427,6 @@ namespace DevExpress.XtraEditors
                 else Text = value.ToString();
             }
         }
-        public DateTime DateTime
-        {
-            get { object v = EditValue; return v == null ? DateTime.MinValue : (DateTime)v; }
-            set { EditValue = value; }
-        }
         protected override void OnLeave(EventArgs e) { base.OnLeave(e); Text = Text; }
         protected override void OnButtonPressed(EditorButton button)
         {
@@ -456,10 +439,9 @@ namespace DevExpress.XtraEditors
             object v = EditValue;
             if (v != null) cal.SetDate((DateTime)v);
             ToolStripDropDown drop = new ToolStripDropDown { Padding = Padding.Empty };
-            Size size = cal.GetPreferredSize(Size.Empty);
-            cal.Size = size;
-            ToolStripControlHost host = new ToolStripControlHost(cal) { Margin = Padding.Empty, Padding = Padding.Empty, AutoSize = false, Size = size };
+            ToolStripControlHost host = new ToolStripControlHost(cal) { Margin = Padding.Empty, Padding = Padding.Empty, AutoSize = false };
             drop.Items.Add(host);
+            host.Size = new Size(cal.Width * 3 / 2, cal.Height * 3 / 2);
             cal.DateSelected += delegate (object s, DateRangeEventArgs e) { EditValue = e.Start.Date; drop.Close(); };
             drop.Closed += delegate { BeginInvoke((MethodInvoker)delegate { drop.Dispose(); }); };
             drop.Show(this, new Point(0, Height));
@@ -474,11 +456,5 @@ namespace DevExpress.XtraEditors
             return new TextBox { BorderStyle = System.Windows.Forms.BorderStyle.None, Multiline = true, AcceptsReturn = true, ScrollBars = ScrollBars.Vertical, WordWrap = true };
         }
         public new RepositoryItemMemoEdit Properties { get { return (RepositoryItemMemoEdit)props; } }
-        protected override void ApplyProperties()
-        {
-            base.ApplyProperties();
-            TextBox t = (TextBox)editor;
-            t.ScrollBars = Properties.ScrollBars; t.WordWrap = Properties.WordWrap;
-        }
     }
 }

@@ -52,8 +52,6 @@ namespace DevExpress.XtraGrid
                 Bind();
             }
         }
-        public BaseView DefaultView { get { return mainView; } }
-        public BaseView FocusedView { get { return mainView; } set { } }
         /// <summary>A DataTable (its DefaultView is shown), a DataView, or null.</summary>
         public object DataSource
         {
@@ -69,10 +67,8 @@ namespace DevExpress.XtraGrid
         public ViewRepositoryCollection ViewCollection { get; private set; }
         public RepositoryItemCollection RepositoryItems { get; private set; }
         public EmbeddedNavigator EmbeddedNavigator { get; private set; }
-        public bool UseEmbeddedNavigator { get; set; }
         public void BeginInit() { }
         public void EndInit() { Bind(); }
-        public void RefreshDataSource() { Bind(); }
         void Bind() { GridView v = mainView as GridView; if (v != null) v.SetData(data); }
         internal void SetFooter(string text) { footer.Visible = text != null; footer.Text = text ?? ""; }
         protected override void OnGotFocus(EventArgs e) { base.OnGotFocus(e); Grid.Focus(); }
@@ -90,6 +86,11 @@ namespace DevExpress.XtraGrid
     {
         readonly GridControl owner;
         internal int inputDepth;
+        internal bool inMouseUp;
+        int moveFrom = -1;
+        // Mono raises the click before the mouse up: a header dropped on another one does not sort.
+        protected override void OnColumnHeaderMouseClick(DataGridViewCellMouseEventArgs e) { if (moveFrom < 0 || e.ColumnIndex == moveFrom) base.OnColumnHeaderMouseClick(e); }
+        internal int VScrollWidth { get { return VerticalScrollBar != null && VerticalScrollBar.Visible ? VerticalScrollBar.Width : 0; } }
         bool keyRaised;
         public GridGrid(GridControl owner)
         {
@@ -113,18 +114,27 @@ namespace DevExpress.XtraGrid
         GridView View { get { return owner.MainView as GridView; } }
         protected override void OnMouseDown(MouseEventArgs e)
         {
+            // A press inside a header (away from its edges, where Mono resizes) may start a column move.
+            HitTestInfo hit = HitTest(e.X, e.Y);
+            Rectangle r = hit.Type == DataGridViewHitTestType.ColumnHeader ? GetColumnDisplayRectangle(hit.ColumnIndex, false) : Rectangle.Empty;
+            moveFrom = AllowUserToOrderColumns && e.X > r.Left + 5 && e.X < r.Right - 5 ? hit.ColumnIndex : -1;
             inputDepth++;
             try { base.OnMouseDown(e); } finally { inputDepth--; }
             owner.FwdMouseDown(e);
-            if (View != null) View.RaiseMouse(true, e);
         }
         protected override void OnMouseUp(MouseEventArgs e)
         {
-            base.OnMouseUp(e);
+            // Mono sets a dragged column width on mouse up, when the button is already released.
+            // Mono's grid has no column moving: a header dropped on another header moves there.
+            HitTestInfo hit = HitTest(e.X, e.Y);
+            int moveTo = moveFrom >= 0 && hit.Type == DataGridViewHitTestType.ColumnHeader && hit.ColumnIndex != moveFrom ? hit.ColumnIndex : -1;
+            inMouseUp = true;
+            try { base.OnMouseUp(e); } finally { inMouseUp = false; }
+            if (moveTo >= 0) Columns[moveFrom].DisplayIndex = Columns[moveTo].DisplayIndex;
+            moveFrom = -1;
             owner.FwdMouseUp(e);
-            if (View != null) View.RaiseMouse(false, e);
         }
-        protected override void OnClick(EventArgs e) { base.OnClick(e); owner.FwdClick(e); if (View != null) View.RaiseClick(false, e); }
+        protected override void OnClick(EventArgs e) { base.OnClick(e); owner.FwdClick(e); }
         protected override void OnDoubleClick(EventArgs e)
         {
             base.OnDoubleClick(e);
@@ -132,12 +142,12 @@ namespace DevExpress.XtraGrid
             if (View != null)
             {
                 Point p = PointToClient(Control.MousePosition);
-                View.RaiseClick(true, new MouseEventArgs(MouseButtons.Left, 2, p.X, p.Y, 0));
+                View.RaiseDoubleClick(new MouseEventArgs(MouseButtons.Left, 2, p.X, p.Y, 0));
             }
         }
         protected override void OnKeyDown(KeyEventArgs e)
         {
-            if (View != null) View.RaiseKey(true, e);
+            if (View != null) View.RaiseKeyDown(e);
             if (!e.Handled) owner.FwdKeyDown(e);
             if (e.Handled) return;
             inputDepth++; keyRaised = true;
@@ -148,15 +158,15 @@ namespace DevExpress.XtraGrid
             // Ctrl+C etc. first go to the handlers (they may take the key).
             if (e.Control && e.KeyCode == Keys.C && !keyRaised)
             {
-                if (View != null) View.RaiseKey(true, e);
+                if (View != null) View.RaiseKeyDown(e);
                 if (!e.Handled) owner.FwdKeyDown(e);
                 if (e.Handled) return true;
             }
             inputDepth++;
             try { return base.ProcessDataGridViewKey(e); } finally { inputDepth--; }
         }
-        protected override void OnKeyUp(KeyEventArgs e) { if (View != null) View.RaiseKey(false, e); owner.FwdKeyUp(e); base.OnKeyUp(e); }
-        protected override void OnKeyPress(KeyPressEventArgs e) { if (View != null) View.RaiseKeyPress(e); owner.FwdKeyPress(e); base.OnKeyPress(e); }
+        protected override void OnKeyUp(KeyEventArgs e) { owner.FwdKeyUp(e); base.OnKeyUp(e); }
+        protected override void OnKeyPress(KeyPressEventArgs e) { owner.FwdKeyPress(e); base.OnKeyPress(e); }
         protected override void OnDataError(bool displayErrorDialogIfNoHandler, DataGridViewDataErrorEventArgs e)
         {
             e.ThrowException = false;
@@ -170,15 +180,9 @@ namespace DevExpress.XtraGrid.Columns
     public class OptionsColumn
     {
         readonly GridColumn owner; bool readOnly, allowEdit = true;
-        internal OptionsColumn(GridColumn owner) { this.owner = owner; AllowFocus = true; AllowMove = true; AllowSize = true; AllowSort = DefaultBoolean.Default; ShowInCustomizationForm = true; }
+        internal OptionsColumn(GridColumn owner) { this.owner = owner; }
         public bool ReadOnly { get { return readOnly; } set { readOnly = value; owner.OnChanged(); } }
         public bool AllowEdit { get { return allowEdit; } set { allowEdit = value; owner.OnChanged(); } }
-        public bool AllowFocus { get; set; }
-        public bool AllowMove { get; set; }
-        public bool AllowSize { get; set; }
-        public DefaultBoolean AllowSort { get; set; }
-        public bool FixedWidth { get; set; }
-        public bool ShowInCustomizationForm { get; set; }
     }
 
     public class GridSummaryItem
@@ -186,7 +190,6 @@ namespace DevExpress.XtraGrid.Columns
         public GridSummaryItem() { SummaryType = SummaryItemType.None; }
         public string DisplayFormat { get; set; }
         public SummaryItemType SummaryType { get; set; }
-        public string FieldName { get; set; }
     }
 
     public class GridColumn
@@ -224,17 +227,12 @@ namespace DevExpress.XtraGrid.Columns
         internal void SetVisibleIndexRaw(int v) { visibleIndex = v; }
         internal void SetWidthRaw(int w) { width = w; }
         public int Width { get { return width; } set { width = value; OnChanged(); } }
-        public int MinWidth { get; set; }
         public OptionsColumn OptionsColumn { get; private set; }
         public AppearanceObject AppearanceCell { get; private set; }
         public AppearanceObject AppearanceHeader { get; private set; }
         public RepositoryItem ColumnEdit { get { return columnEdit; } set { columnEdit = value; OnChanged(); } }
         public FormatInfo DisplayFormat { get; private set; }
         public GridSummaryItem SummaryItem { get; private set; }
-        public ColumnSortOrder SortOrder { get; set; }
-        public object Tag { get; set; }
-        public GridView View { get { return view; } }
-        public int AbsoluteIndex { get { return view == null ? -1 : view.Columns.IndexOf(this); } }
         public override string ToString() { return Caption; }
     }
 
@@ -251,10 +249,6 @@ namespace DevExpress.XtraGrid.Columns
                     ?? this.FirstOrDefault(c => string.Equals(c.FieldName, fieldName, StringComparison.OrdinalIgnoreCase));
             }
         }
-        public GridColumn ColumnByFieldName(string fieldName) { return this[fieldName]; }
-        public GridColumn ColumnByName(string name) { return this.FirstOrDefault(c => c.Name == name); }
-        public GridColumn AddField(string fieldName) { GridColumn c = new GridColumn { FieldName = fieldName }; Add(c); return c; }
-        public GridColumn AddVisible(string fieldName, string caption) { GridColumn c = AddField(fieldName); c.Caption = caption; c.Visible = true; return c; }
         protected override void InsertItem(int index, GridColumn item)
         {
             item.view = view;
@@ -287,14 +281,6 @@ namespace DevExpress.XtraGrid.Views.Base
     }
     public delegate void FocusedRowChangedEventHandler(object sender, FocusedRowChangedEventArgs e);
 
-    public class CellValueChangedEventArgs : EventArgs
-    {
-        public CellValueChangedEventArgs(int rowHandle, GridColumn column, object value) { RowHandle = rowHandle; Column = column; Value = value; }
-        public int RowHandle { get; private set; }
-        public GridColumn Column { get; private set; }
-        public object Value { get; private set; }
-    }
-    public delegate void CellValueChangedEventHandler(object sender, CellValueChangedEventArgs e);
 }
 
 namespace DevExpress.XtraGrid.Views.Grid.ViewInfo
@@ -303,8 +289,6 @@ namespace DevExpress.XtraGrid.Views.Grid.ViewInfo
     {
         public GridHitInfo() { RowHandle = GridControl.InvalidRowHandle; }
         public bool InRow { get; internal set; }
-        public bool InRowCell { get; internal set; }
-        public bool InColumn { get; internal set; }
         public int RowHandle { get; internal set; }
         public GridColumn Column { get; internal set; }
     }
@@ -320,48 +304,25 @@ namespace DevExpress.XtraGrid.Views.Grid.ViewInfo
 
 namespace DevExpress.XtraGrid.Views.Grid
 {
-    public enum DrawFocusRectStyle { None, CellFocus, RowFocus, RowFullFocus }
-
-    public class GridOptionsBehavior { public GridOptionsBehavior() { Editable = true; AutoPopulateColumns = true; } public bool Editable { get; set; } public bool ReadOnly { get; set; } public bool AutoPopulateColumns { get; set; } public bool AllowIncrementalSearch { get; set; } }
+    public class GridOptionsBehavior { public GridOptionsBehavior() { Editable = true; } public bool Editable { get; set; } }
     public class GridOptionsView
     {
-        public GridOptionsView() { ShowGroupPanel = true; ColumnAutoWidth = true; ShowIndicator = true; ShowColumnHeaders = true; }
+        public GridOptionsView() { ShowGroupPanel = true; ColumnAutoWidth = true; }
         public bool ShowGroupPanel { get; set; }
         public bool ShowFooter { get; set; }
         public bool ColumnAutoWidth { get; set; }
         public bool EnableAppearanceEvenRow { get; set; }
         public bool EnableAppearanceOddRow { get; set; }
-        public bool ShowIndicator { get; set; }
-        public bool ShowColumnHeaders { get; set; }
-        public bool ShowAutoFilterRow { get; set; }
-        public bool RowAutoHeight { get; set; }
     }
-    public class GridOptionsSelection { public GridOptionsSelection() { EnableAppearanceFocusedCell = true; EnableAppearanceFocusedRow = true; } public bool MultiSelect { get; set; } public bool EnableAppearanceFocusedCell { get; set; } public bool EnableAppearanceFocusedRow { get; set; } public bool EnableAppearanceHideSelection { get; set; } }
-    public class GridOptionsCustomization { public GridOptionsCustomization() { AllowFilter = true; AllowSort = true; AllowColumnMoving = true; AllowColumnResizing = true; AllowGroup = true; } public bool AllowFilter { get; set; } public bool AllowSort { get; set; } public bool AllowColumnMoving { get; set; } public bool AllowColumnResizing { get; set; } public bool AllowGroup { get; set; } public bool AllowQuickHideColumns { get; set; } }
-    public class GridOptionsDetail { public bool EnableMasterViewMode { get; set; } public bool ShowDetailTabs { get; set; } }
-    public class GridOptionsMenu { public bool EnableColumnMenu { get; set; } public bool EnableFooterMenu { get; set; } public bool EnableGroupPanelMenu { get; set; } }
-    public class GridOptionsNavigation { public bool EnterMoveNextColumn { get; set; } public bool AutoFocusNewRow { get; set; } }
+    public class GridOptionsSelection { public bool MultiSelect { get; set; } }
+    public class GridOptionsCustomization { public GridOptionsCustomization() { AllowFilter = true; AllowSort = true; } public bool AllowFilter { get; set; } public bool AllowSort { get; set; } }
+    public class GridOptionsDetail { public bool EnableMasterViewMode { get; set; } }
 
     public class GridViewAppearances
     {
-        public GridViewAppearances()
-        {
-            HeaderPanel = new AppearanceObject(); Row = new AppearanceObject(); EvenRow = new AppearanceObject(); OddRow = new AppearanceObject();
-            FocusedRow = new AppearanceObject(); FocusedCell = new AppearanceObject(); SelectedRow = new AppearanceObject(); HideSelectionRow = new AppearanceObject();
-            FooterPanel = new AppearanceObject(); GroupPanel = new AppearanceObject(); Empty = new AppearanceObject(); ViewCaption = new AppearanceObject();
-        }
+        public GridViewAppearances() { HeaderPanel = new AppearanceObject(); Row = new AppearanceObject(); }
         public AppearanceObject HeaderPanel { get; private set; }
         public AppearanceObject Row { get; private set; }
-        public AppearanceObject EvenRow { get; private set; }
-        public AppearanceObject OddRow { get; private set; }
-        public AppearanceObject FocusedRow { get; private set; }
-        public AppearanceObject FocusedCell { get; private set; }
-        public AppearanceObject SelectedRow { get; private set; }
-        public AppearanceObject HideSelectionRow { get; private set; }
-        public AppearanceObject FooterPanel { get; private set; }
-        public AppearanceObject GroupPanel { get; private set; }
-        public AppearanceObject Empty { get; private set; }
-        public AppearanceObject ViewCaption { get; private set; }
     }
 
     public class RowCellStyleEventArgs : EventArgs
@@ -375,28 +336,17 @@ namespace DevExpress.XtraGrid.Views.Grid
 
     public class RowIndicatorCustomDrawEventArgs : EventArgs
     {
-        public RowIndicatorCustomDrawEventArgs(int rowHandle, Graphics graphics, Rectangle bounds) { RowHandle = rowHandle; Graphics = graphics; Bounds = bounds; Info = new GridRowIndicatorInfo(); Appearance = Info.Appearance; }
+        public RowIndicatorCustomDrawEventArgs(int rowHandle) { RowHandle = rowHandle; Info = new GridRowIndicatorInfo(); }
         public int RowHandle { get; private set; }
         public GridRowIndicatorInfo Info { get; private set; }
-        public Graphics Graphics { get; private set; }
-        public Rectangle Bounds { get; private set; }
-        public AppearanceObject Appearance { get; private set; }
-        public bool Handled { get; set; }
     }
     public delegate void RowIndicatorCustomDrawEventHandler(object sender, RowIndicatorCustomDrawEventArgs e);
-
-    public class RowClickEventArgs : MouseEventArgs
-    {
-        public RowClickEventArgs(MouseEventArgs e, int rowHandle) : base(e.Button, e.Clicks, e.X, e.Y, e.Delta) { RowHandle = rowHandle; }
-        public int RowHandle { get; private set; }
-    }
-    public delegate void RowClickEventHandler(object sender, RowClickEventArgs e);
 
     /// <summary>The table view of a GridControl: columns, focused row, events, layout.</summary>
     public class GridView : BaseView
     {
         DataView data; int focused = GridControl.InvalidRowHandle;
-        bool binding, moving, syncing, allSelected, inSelectAll, posting;
+        bool binding, moving, syncing, allSelected, inSelectAll, posting, fitting;
         GridGrid grid;
         TextEdit activeEditor; int editRow; GridColumn editColumn; string editOriginal;
         readonly Dictionary<RepositoryItem, TextEdit> editors = new Dictionary<RepositoryItem, TextEdit>();
@@ -408,7 +358,7 @@ namespace DevExpress.XtraGrid.Views.Grid
             Columns.Changed += delegate { ColumnsChanged(); };
             Appearance = new GridViewAppearances();
             OptionsBehavior = new GridOptionsBehavior(); OptionsView = new GridOptionsView(); OptionsSelection = new GridOptionsSelection();
-            OptionsCustomization = new GridOptionsCustomization(); OptionsDetail = new GridOptionsDetail(); OptionsMenu = new GridOptionsMenu(); OptionsNavigation = new GridOptionsNavigation();
+            OptionsCustomization = new GridOptionsCustomization(); OptionsDetail = new GridOptionsDetail();
         }
         public GridView(GridControl grid) : this() { GridControl = grid; }
 
@@ -419,26 +369,15 @@ namespace DevExpress.XtraGrid.Views.Grid
         public GridOptionsSelection OptionsSelection { get; private set; }
         public GridOptionsCustomization OptionsCustomization { get; private set; }
         public GridOptionsDetail OptionsDetail { get; private set; }
-        public GridOptionsMenu OptionsMenu { get; private set; }
-        public GridOptionsNavigation OptionsNavigation { get; private set; }
-        public DrawFocusRectStyle FocusRectStyle { get; set; }
-        public string GroupPanelText { get; set; }
-        public string PaintStyleName { get; set; }
         public int IndicatorWidth { get { return indicatorWidth; } set { indicatorWidth = value; ApplySettings(); } }
 
         public event FocusedRowChangedEventHandler FocusedRowChanged;
-        public event CellValueChangedEventHandler CellValueChanged;
         public event RowCellStyleEventHandler RowCellStyle;
         public event RowIndicatorCustomDrawEventHandler CustomDrawRowIndicator;
-        public event RowClickEventHandler RowClick;
-        public event EventHandler DoubleClick, Click;
-        public event KeyEventHandler KeyDown, KeyUp;
-        public event KeyPressEventHandler KeyPress;
-        public event MouseEventHandler MouseDown, MouseUp;
-        internal void RaiseClick(bool twice, EventArgs e) { EventHandler h = twice ? DoubleClick : Click; if (h != null) h(this, e); }
-        internal void RaiseMouse(bool down, MouseEventArgs e) { MouseEventHandler h = down ? MouseDown : MouseUp; if (h != null) h(this, e); }
-        internal void RaiseKey(bool down, KeyEventArgs e) { KeyEventHandler h = down ? KeyDown : KeyUp; if (h != null) h(this, e); }
-        internal void RaiseKeyPress(KeyPressEventArgs e) { if (KeyPress != null) KeyPress(this, e); }
+        public event EventHandler DoubleClick;
+        public event KeyEventHandler KeyDown;
+        internal void RaiseDoubleClick(EventArgs e) { if (DoubleClick != null) DoubleClick(this, e); }
+        internal void RaiseKeyDown(KeyEventArgs e) { if (KeyDown != null) KeyDown(this, e); }
 
         // ---------- binding ----------
         GridGrid Grid { get { return GridControl != null && GridControl.MainView == this ? GridControl.Grid : null; } }
@@ -454,15 +393,6 @@ namespace DevExpress.XtraGrid.Views.Grid
             g.CurrentCellChanged += delegate { OnGridCurrentCellChanged(); };
             g.CellFormatting += OnCellFormatting;
             g.RowPostPaint += OnRowPostPaint;
-            g.CellValueChanged += delegate (object s, DataGridViewCellEventArgs e)
-            {
-                if (!binding && e.RowIndex >= 0 && CellValueChanged != null)
-                    CellValueChanged(this, new CellValueChangedEventArgs(e.RowIndex, ColumnAt(e.ColumnIndex), g[e.ColumnIndex, e.RowIndex].Value));
-            };
-            g.CellMouseClick += delegate (object s, DataGridViewCellMouseEventArgs e)
-            {
-                if (e.RowIndex >= 0 && RowClick != null) RowClick(this, new RowClickEventArgs(new MouseEventArgs(e.Button, e.Clicks, e.X, e.Y, 0), e.RowIndex));
-            };
             g.CellBeginEdit += OnCellBeginEdit;
             g.EditingControlShowing += delegate (object s, DataGridViewEditingControlShowingEventArgs e)
             {
@@ -475,9 +405,15 @@ namespace DevExpress.XtraGrid.Views.Grid
             g.ColumnWidthChanged += delegate (object s, DataGridViewColumnEventArgs e)
             {
                 GridColumn c = e.Column.Tag as GridColumn;
-                if (!syncing && !binding && c != null) c.SetWidthRaw(e.Column.Width);
+                // Only a width the user drags is kept (fill mode re-computes widths on every layout).
+                if (!syncing && !binding && c != null && (Control.MouseButtons == MouseButtons.Left || grid.inMouseUp)) c.SetWidthRaw(e.Column.Width);
             };
             g.Scroll += delegate { CloseEditor(); };
+            g.Layout += delegate { FitColumns(); };
+            g.SizeChanged += delegate { FitColumns(); MoveGridCurrent(); };
+            g.VisibleChanged += delegate { FitColumns(); MoveGridCurrent(); };
+            g.RowsAdded += delegate { FitColumns(); };
+            g.RowsRemoved += delegate { FitColumns(); };
             g.DataBindingComplete += delegate { if (!binding) MoveGridCurrent(); };
             g.HandleCreated += delegate { MoveGridCurrent(); };
             SetData(GridControl.DataSource is DataTable ? ((DataTable)GridControl.DataSource).DefaultView : GridControl.DataSource as DataView);
@@ -491,12 +427,12 @@ namespace DevExpress.XtraGrid.Views.Grid
             if (data != null) data.ListChanged -= OnListChanged;
             data = dv;
             if (data != null) data.ListChanged += OnListChanged;
-            if (dv != null && Columns.Count == 0 && OptionsBehavior.AutoPopulateColumns) PopulateColumns();
+            if (dv != null && Columns.Count == 0) PopulateColumns();
             allSelected = false;
             if (grid != null)
             {
                 binding = true;
-                try { grid.DataSource = null; BuildColumns(); ApplySettings(); grid.DataSource = dv; SyncColumns(); }
+                try { grid.DataSource = null; BuildColumns(); ApplySettings(); grid.DataSource = Source(dv); SyncColumns(); }
                 finally { binding = false; }
             }
             focused = dv != null && dv.Count > 0 ? 0 : GridControl.InvalidRowHandle;
@@ -505,7 +441,10 @@ namespace DevExpress.XtraGrid.Views.Grid
             if (FocusedRowChanged != null) FocusedRowChanged(this, new FocusedRowChangedEventArgs(prev, focused));
         }
 
-        public void PopulateColumns()
+        /// <summary>A fresh binding each time, so the grid starts at the first row.</summary>
+        static object Source(DataView dv) { return dv == null ? null : new BindingSource { DataSource = dv }; }
+
+        void PopulateColumns()
         {
             if (data == null) return;
             syncing = true;
@@ -521,6 +460,7 @@ namespace DevExpress.XtraGrid.Views.Grid
 
         void OnListChanged(object sender, ListChangedEventArgs e)
         {
+            if (binding) return;
             UpdateFooter();
             int n = data.Count, prev = focused;
             if (n == 0) focused = GridControl.InvalidRowHandle;
@@ -567,7 +507,7 @@ namespace DevExpress.XtraGrid.Views.Grid
             if (!order.SequenceEqual(shown))
             {
                 bool b = binding; binding = true;
-                try { CloseEditor(); grid.DataSource = null; BuildColumns(); grid.DataSource = data; SyncColumns(); } finally { binding = b; }
+                try { CloseEditor(); grid.DataSource = null; BuildColumns(); grid.DataSource = Source(data); SyncColumns(); } finally { binding = b; }
                 MoveGridCurrent();
             }
             else SyncColumns();
@@ -586,9 +526,8 @@ namespace DevExpress.XtraGrid.Views.Grid
                     GridColumn c = (GridColumn)col.Tag;
                     col.HeaderText = c.Caption;
                     col.Visible = c.Visible;
-                    col.AutoSizeMode = fill ? DataGridViewAutoSizeColumnMode.Fill : DataGridViewAutoSizeColumnMode.NotSet;
-                    if (fill) col.FillWeight = Math.Max(1, c.Width); else col.Width = Math.Max(5, c.Width);
-                    col.SortMode = OptionsCustomization.AllowSort && c.OptionsColumn.AllowSort != DefaultBoolean.False ? DataGridViewColumnSortMode.Automatic : DataGridViewColumnSortMode.NotSortable;
+                    if (!fill) col.Width = Math.Max(5, c.Width);
+                    col.SortMode = OptionsCustomization.AllowSort ? DataGridViewColumnSortMode.Automatic : DataGridViewColumnSortMode.NotSortable;
                     bool ro = c.OptionsColumn.ReadOnly || !c.OptionsColumn.AllowEdit;
                     if (!grid.ReadOnly || ro) { try { col.ReadOnly = ro; } catch (InvalidOperationException) { } }
                     col.DefaultCellStyle.Format = c.DisplayFormat.FormatString ?? "";
@@ -603,8 +542,31 @@ namespace DevExpress.XtraGrid.Views.Grid
                     DataGridViewTextBoxColumn tc = col as DataGridViewTextBoxColumn;
                     if (tc != null) tc.MaxInputLength = te != null && te.MaxLength > 0 ? te.MaxLength : 32767;
                 }
+                FitColumns();
             }
             finally { syncing = false; }
+        }
+        /// <summary>ColumnAutoWidth: the visible columns share the grid's width in proportion to their Width.</summary>
+        void FitColumns()
+        {
+            if (grid == null || !OptionsView.ColumnAutoWidth || fitting) return;
+            List<DataGridViewColumn> vis = grid.Columns.Cast<DataGridViewColumn>().Where(c => c.Visible).ToList();
+            if (vis.Count == 0) return;
+            int avail = grid.ClientSize.Width - (grid.RowHeadersVisible ? grid.RowHeadersWidth : 0) - grid.VScrollWidth - 2;
+            if (avail < vis.Count * 5) return;
+            double total = vis.Sum(c => (double)Math.Max(1, ((GridColumn)c.Tag).Width));
+            fitting = true; bool s0 = syncing; syncing = true;
+            try
+            {
+                int used = 0;
+                for (int i = 0; i < vis.Count; i++)
+                {
+                    int w = i == vis.Count - 1 ? avail - used : (int)(avail * Math.Max(1, ((GridColumn)vis[i].Tag).Width) / total);
+                    w = Math.Max(5, w); used += w;
+                    if (vis[i].Width != w) vis[i].Width = w;
+                }
+            }
+            finally { fitting = false; syncing = s0; }
         }
         static DataGridViewContentAlignment Align(HorizontalAlignment h)
         {
@@ -616,17 +578,13 @@ namespace DevExpress.XtraGrid.Views.Grid
         {
             GridGrid g = grid;
             if (g == null) return;
-            bool editable = OptionsBehavior.Editable && !OptionsBehavior.ReadOnly;
+            bool editable = OptionsBehavior.Editable;
             g.ReadOnly = !editable;
             g.EditMode = editable ? DataGridViewEditMode.EditOnEnter : DataGridViewEditMode.EditProgrammatically;
             g.SelectionMode = editable ? DataGridViewSelectionMode.RowHeaderSelect : DataGridViewSelectionMode.FullRowSelect;
             g.MultiSelect = OptionsSelection.MultiSelect;
-            g.RowHeadersVisible = OptionsView.ShowIndicator;
             if (indicatorWidth > 0) g.RowHeadersWidth = Math.Max(4, indicatorWidth);
-            g.ColumnHeadersVisible = OptionsView.ShowColumnHeaders;
-            g.AllowUserToOrderColumns = OptionsCustomization.AllowColumnMoving;
-            g.AllowUserToResizeColumns = OptionsCustomization.AllowColumnResizing;
-            g.AutoSizeColumnsMode = OptionsView.ColumnAutoWidth ? DataGridViewAutoSizeColumnsMode.Fill : DataGridViewAutoSizeColumnsMode.None;
+            g.AutoSizeColumnsMode = DataGridViewAutoSizeColumnsMode.None;
             AppearanceObject h = Appearance.HeaderPanel, r = Appearance.Row;
             if (h.Font != null) g.ColumnHeadersDefaultCellStyle.Font = h.Font;
             if (!h.ForeColor.IsEmpty) g.ColumnHeadersDefaultCellStyle.ForeColor = h.ForeColor;
@@ -634,11 +592,7 @@ namespace DevExpress.XtraGrid.Views.Grid
             if (r.Font != null) { g.DefaultCellStyle.Font = r.Font; g.RowTemplate.Height = Math.Max(22, r.Font.Height + 6); }
             if (!r.ForeColor.IsEmpty) g.DefaultCellStyle.ForeColor = r.ForeColor;
             if (!r.BackColor.IsEmpty) g.DefaultCellStyle.BackColor = r.BackColor;
-            if (OptionsView.EnableAppearanceEvenRow && !Appearance.EvenRow.BackColor.IsEmpty) g.RowsDefaultCellStyle.BackColor = Appearance.EvenRow.BackColor;
-            if (OptionsView.EnableAppearanceOddRow || OptionsView.EnableAppearanceEvenRow)
-                g.AlternatingRowsDefaultCellStyle.BackColor = !Appearance.OddRow.BackColor.IsEmpty ? Appearance.OddRow.BackColor : Color.FromArgb(240, 244, 250);
-            if (!Appearance.FocusedRow.BackColor.IsEmpty) g.DefaultCellStyle.SelectionBackColor = Appearance.FocusedRow.BackColor;
-            if (!Appearance.FocusedRow.ForeColor.IsEmpty) g.DefaultCellStyle.SelectionForeColor = Appearance.FocusedRow.ForeColor;
+            if (OptionsView.EnableAppearanceOddRow || OptionsView.EnableAppearanceEvenRow) g.AlternatingRowsDefaultCellStyle.BackColor = Color.FromArgb(240, 244, 250);
             SyncColumns();
             UpdateFooter();
         }
@@ -652,7 +606,7 @@ namespace DevExpress.XtraGrid.Views.Grid
             {
                 GridSummaryItem s = c.SummaryItem;
                 if (s.SummaryType == SummaryItemType.None || s.SummaryType == SummaryItemType.Custom) continue;
-                object v = data == null ? 0 : Summary(s.SummaryType, string.IsNullOrEmpty(s.FieldName) ? c.FieldName : s.FieldName);
+                object v = data == null ? 0 : Summary(s.SummaryType, c.FieldName);
                 try { parts.Add(string.Format(string.IsNullOrEmpty(s.DisplayFormat) ? "{0}" : s.DisplayFormat, v)); } catch (FormatException) { parts.Add(Convert.ToString(v)); }
             }
             GridControl.SetFooter(string.Join("    ", parts));
@@ -675,8 +629,13 @@ namespace DevExpress.XtraGrid.Views.Grid
         void OnGridCurrentCellChanged()
         {
             if (binding || moving || grid.CurrentCell == null) return;
-            if (grid.inputDepth == 0 && !grid.ContainsFocus) return;
             int h = grid.CurrentCell.RowIndex;
+            if (grid.inputDepth == 0 && !grid.ContainsFocus)
+            {
+                // The grid moved by itself (binding, showing): put it back on the focused row.
+                if (h != focused && grid.IsHandleCreated) grid.BeginInvoke((MethodInvoker)MoveGridCurrent);
+                return;
+            }
             if (h == focused) return;
             CloseEditor();
             int prev = focused; focused = h;
@@ -686,11 +645,26 @@ namespace DevExpress.XtraGrid.Views.Grid
         {
             GridGrid g = grid;
             if (g == null || binding || focused < 0 || focused >= g.Rows.Count || g.Columns.Count == 0) return;
-            if (g.CurrentCell != null && g.CurrentCell.RowIndex == focused) return;
-            int col = g.CurrentCell != null && g.Columns[g.CurrentCell.ColumnIndex].Visible ? g.CurrentCell.ColumnIndex : FirstVisibleGridColumn();
-            if (col < 0) return;
+            // A hidden or not yet laid out grid cannot scroll to the row; it is moved once shown.
+            if (!g.IsHandleCreated || !g.Visible || g.DisplayedRowCount(false) == 0) return;
             moving = true;
-            try { g.CurrentCell = g[col, focused]; } catch (Exception) { } finally { moving = false; }
+            try
+            {
+                if (g.CurrentCell == null || g.CurrentCell.RowIndex != focused)
+                {
+                    int col = g.CurrentCell != null && g.Columns[g.CurrentCell.ColumnIndex].Visible ? g.CurrentCell.ColumnIndex : FirstVisibleGridColumn();
+                    if (col < 0) return;
+                    g.CurrentCell = g[col, focused];
+                }
+                bool rows = g.SelectionMode == DataGridViewSelectionMode.FullRowSelect;
+                if (rows ? !g.Rows[focused].Selected : !g.CurrentCell.Selected)
+                {
+                    g.ClearSelection();
+                    if (rows) g.Rows[focused].Selected = true; else g.CurrentCell.Selected = true;
+                }
+            }
+            catch (Exception) { }
+            finally { moving = false; }
         }
         int FirstVisibleGridColumn()
         {
@@ -699,7 +673,6 @@ namespace DevExpress.XtraGrid.Views.Grid
         }
 
         public int DataRowCount { get { return data == null ? 0 : data.Count; } }
-        public int RowCount { get { return DataRowCount; } }
         public int FocusedRowHandle
         {
             get
@@ -735,13 +708,12 @@ namespace DevExpress.XtraGrid.Views.Grid
                 try { grid.CurrentCell = grid[col.Index, focused]; } catch (Exception) { } finally { moving = false; }
             }
         }
-        public bool IsValidRowHandle(int rowHandle) { return data != null && rowHandle >= 0 && rowHandle < data.Count; }
         GridColumn ColumnAt(int index) { return grid != null && index >= 0 && index < grid.Columns.Count ? grid.Columns[index].Tag as GridColumn : null; }
 
         // ---------- data ----------
         DataRowView RowView(int h)
         {
-            PostEditor();
+            PostRepositoryEditor();
             if (data == null || h < 0 || h >= data.Count) return null;
             if (grid != null && grid.Rows.Count == data.Count)
             {
@@ -752,8 +724,6 @@ namespace DevExpress.XtraGrid.Views.Grid
         }
         string Field(string fieldName) { return data != null && fieldName != null && data.Table.Columns.Contains(fieldName) ? data.Table.Columns[fieldName].ColumnName : null; }
         public DataRow GetDataRow(int rowHandle) { DataRowView r = RowView(rowHandle); return r == null ? null : r.Row; }
-        public DataRow GetFocusedDataRow() { return GetDataRow(FocusedRowHandle); }
-        public object GetRow(int rowHandle) { return RowView(rowHandle); }
         public object GetRowCellValue(int rowHandle, GridColumn column) { return column == null ? null : GetRowCellValue(rowHandle, column.FieldName); }
         public object GetRowCellValue(int rowHandle, string fieldName)
         {
@@ -761,8 +731,6 @@ namespace DevExpress.XtraGrid.Views.Grid
             return r == null || f == null ? null : r[f];
         }
         public object GetFocusedRowCellValue(GridColumn column) { return GetRowCellValue(FocusedRowHandle, column); }
-        public object GetFocusedRowCellValue(string fieldName) { return GetRowCellValue(FocusedRowHandle, fieldName); }
-        public string GetRowCellDisplayText(int rowHandle, GridColumn column) { return Convert.ToString(GetRowCellValue(rowHandle, column)); }
         public void SetRowCellValue(int rowHandle, GridColumn column, object value) { if (column != null) SetRowCellValue(rowHandle, column.FieldName, value); }
         public void SetRowCellValue(int rowHandle, string fieldName, object value)
         {
@@ -775,10 +743,7 @@ namespace DevExpress.XtraGrid.Views.Grid
             if (activeEditor != null && editRow == rowHandle && editColumn != null && Field(editColumn.FieldName) == f)
                 activeEditor.Text = editOriginal = Convert.ToString(r.Row[f]);
             if (grid != null) grid.Invalidate();
-            if (CellValueChanged != null) CellValueChanged(this, new CellValueChangedEventArgs(rowHandle, Columns[fieldName], v));
         }
-        public void SetFocusedRowCellValue(GridColumn column, object value) { SetRowCellValue(FocusedRowHandle, column, value); }
-        public void SetFocusedRowCellValue(string fieldName, object value) { SetRowCellValue(FocusedRowHandle, fieldName, value); }
         public void DeleteRow(int rowHandle) { DataRowView r = RowView(rowHandle); if (r != null) { CloseEditor(false); r.Delete(); } }
         public void SelectAll()
         {
@@ -787,7 +752,7 @@ namespace DevExpress.XtraGrid.Views.Grid
             try { if (grid != null) { grid.MultiSelect = true; grid.SelectAll(); } } finally { inSelectAll = false; }
             allSelected = true;
         }
-        public int[] GetSelectedRows()
+        int[] GetSelectedRows()
         {
             if (data == null || data.Count == 0) return new int[0];
             if (!OptionsSelection.MultiSelect) return focused >= 0 ? new[] { FocusedRowHandle } : new int[0];
@@ -810,7 +775,6 @@ namespace DevExpress.XtraGrid.Views.Grid
         }
         /// <summary>The stand-in has no column filters of its own, so there is nothing to clear.</summary>
         public void ClearColumnsFilter() { }
-        public void RefreshData() { if (grid != null) grid.Refresh(); UpdateFooter(); }
         public void BestFitColumns()
         {
             if (grid == null) return;
@@ -820,7 +784,11 @@ namespace DevExpress.XtraGrid.Views.Grid
                 foreach (DataGridViewColumn col in grid.Columns)
                 {
                     if (!col.Visible) continue;
-                    int w = col.GetPreferredWidth(DataGridViewAutoSizeColumnMode.AllCells, true) + 4;
+                    // Measured here: Mono's GetPreferredWidth gives a few pixels whatever the text.
+                    int w = TextRenderer.MeasureText(col.HeaderText ?? "", grid.ColumnHeadersDefaultCellStyle.Font ?? grid.Font).Width;
+                    foreach (DataGridViewRow r in grid.Rows)
+                        w = Math.Max(w, TextRenderer.MeasureText(Convert.ToString(r.Cells[col.Index].FormattedValue), grid.Font).Width);
+                    w += 12;
                     if (col.AutoSizeMode == DataGridViewAutoSizeColumnMode.Fill) col.FillWeight = Math.Max(1, w); else col.Width = Math.Max(5, w);
                     ((GridColumn)col.Tag).SetWidthRaw(w);
                 }
@@ -833,9 +801,7 @@ namespace DevExpress.XtraGrid.Views.Grid
             GridHitInfo hi = new GridHitInfo();
             if (grid == null) return hi;
             DataGridView.HitTestInfo t = grid.HitTest(pt.X, pt.Y);
-            hi.InRowCell = t.Type == DataGridViewHitTestType.Cell && t.RowIndex >= 0;
-            hi.InRow = hi.InRowCell || (t.Type == DataGridViewHitTestType.RowHeader && t.RowIndex >= 0);
-            hi.InColumn = t.Type == DataGridViewHitTestType.ColumnHeader;
+            hi.InRow = (t.Type == DataGridViewHitTestType.Cell || t.Type == DataGridViewHitTestType.RowHeader) && t.RowIndex >= 0;
             if (hi.InRow) hi.RowHandle = t.RowIndex;
             hi.Column = ColumnAt(t.ColumnIndex);
             return hi;
@@ -849,7 +815,7 @@ namespace DevExpress.XtraGrid.Views.Grid
             if (c == null) return;
             RowCellStyleEventArgs a = new RowCellStyleEventArgs(e.RowIndex, c, new AppearanceObject());
             RowCellStyle(this, a);
-            if (!a.Appearance.ForeColor.IsEmpty) { e.CellStyle.ForeColor = a.Appearance.ForeColor; e.CellStyle.SelectionForeColor = a.Appearance.ForeColor; }
+            if (!a.Appearance.ForeColor.IsEmpty) e.CellStyle.ForeColor = a.Appearance.ForeColor;
             if (!a.Appearance.BackColor.IsEmpty) e.CellStyle.BackColor = a.Appearance.BackColor;
             if (a.Appearance.Font != null) e.CellStyle.Font = a.Appearance.Font;
         }
@@ -857,9 +823,9 @@ namespace DevExpress.XtraGrid.Views.Grid
         {
             if (CustomDrawRowIndicator == null || !grid.RowHeadersVisible) return;
             Rectangle r = new Rectangle(e.RowBounds.Left, e.RowBounds.Top, grid.RowHeadersWidth, e.RowBounds.Height);
-            RowIndicatorCustomDrawEventArgs a = new RowIndicatorCustomDrawEventArgs(e.RowIndex, e.Graphics, r);
+            RowIndicatorCustomDrawEventArgs a = new RowIndicatorCustomDrawEventArgs(e.RowIndex);
             CustomDrawRowIndicator(this, a);
-            if (a.Handled || string.IsNullOrEmpty(a.Info.DisplayText)) return;
+            if (string.IsNullOrEmpty(a.Info.DisplayText)) return;
             HorzAlignment h = a.Info.Appearance.TextOptions.HAlignment;
             TextFormatFlags f = TextFormatFlags.VerticalCenter | (h == HorzAlignment.Center ? TextFormatFlags.HorizontalCenter : h == HorzAlignment.Near ? TextFormatFlags.Left : TextFormatFlags.Right);
             Color back = grid.RowHeadersDefaultCellStyle.BackColor.IsEmpty ? SystemColors.Control : grid.RowHeadersDefaultCellStyle.BackColor;
@@ -897,7 +863,7 @@ namespace DevExpress.XtraGrid.Views.Grid
                 grid.Controls.Add(ed);
             }
             editRow = row; editColumn = c;
-            ed.Text = editOriginal = Convert.ToString(GetRowCellValue(row, c));
+            ed.LoadText(editOriginal = Convert.ToString(GetRowCellValue(row, c)));
             ed.Bounds = grid.GetCellDisplayRectangle(colIndex, row, false);
             activeEditor = ed;
             ed.Visible = true;
@@ -905,13 +871,12 @@ namespace DevExpress.XtraGrid.Views.Grid
             grid.BeginInvoke((MethodInvoker)delegate { if (activeEditor == ed) ed.Focus(); });
         }
         /// <summary>Writes the open in-place editor's value into its cell.</summary>
-        public void PostEditor()
+        void PostRepositoryEditor()
         {
             if (posting) return;
             posting = true;
             try
             {
-                if (grid != null && grid.IsCurrentCellInEditMode) grid.EndEdit();
                 if (activeEditor != null && activeEditor.Text != editOriginal)
                 {
                     string t = activeEditor.Text;
@@ -921,16 +886,14 @@ namespace DevExpress.XtraGrid.Views.Grid
             }
             finally { posting = false; }
         }
-        public void CloseEditor() { CloseEditor(true); }
+        void CloseEditor() { CloseEditor(true); }
         void CloseEditor(bool commit)
         {
-            if (commit) PostEditor();
-            else if (grid != null && grid.IsCurrentCellInEditMode) grid.CancelEdit();
+            if (commit) PostRepositoryEditor();
             TextEdit ed = activeEditor;
             activeEditor = null;
             if (ed != null) ed.Visible = false;
         }
-        public bool UpdateCurrentRow() { PostEditor(); if (grid != null) grid.EndEdit(); return true; }
 
         // ---------- layout ----------
         internal void MoveColumn(GridColumn column, int index)
@@ -940,9 +903,11 @@ namespace DevExpress.XtraGrid.Views.Grid
             else column.SetVisibleIndexRaw(-1);
             for (int i = 0; i < order.Count; i++) order[i].SetVisibleIndexRaw(i);
             ColumnsChanged();
+
         }
         void ReadBackOrder()
         {
+
             List<DataGridViewColumn> shown = grid.Columns.Cast<DataGridViewColumn>().Where(c => c.Visible).OrderBy(c => c.DisplayIndex).ToList();
             for (int i = 0; i < shown.Count; i++) ((GridColumn)shown[i].Tag).SetVisibleIndexRaw(i);
         }
@@ -976,7 +941,7 @@ namespace DevExpress.XtraGrid.Views.Grid
                 foreach (XmlElement e in doc.DocumentElement.GetElementsByTagName("Column"))
                 {
                     string name = e.GetAttribute("Name"), field = e.GetAttribute("FieldName");
-                    GridColumn c = (name != "" ? Columns.ColumnByName(name) : null) ?? Columns.FirstOrDefault(x => x.FieldName == field);
+                    GridColumn c = (name != "" ? Columns.FirstOrDefault(x => x.Name == name) : null) ?? Columns.FirstOrDefault(x => x.FieldName == field);
                     if (c == null) continue;
                     c.Caption = e.GetAttribute("Caption");
                     int w, vi;

@@ -13,9 +13,15 @@ namespace DevExpress.Utils
     /// <summary>A list that reports every change (used for buttons, items, columns...).</summary>
     public class NotifyList<T> : Collection<T>
     {
+        int quiet;
         public event EventHandler Changed;
-        protected void OnChanged() { if (Changed != null) Changed(this, EventArgs.Empty); }
-        public void AddRange(T[] items) { foreach (T i in items) Items.Add(i); OnChanged(); }
+        protected void OnChanged() { if (quiet == 0 && Changed != null) Changed(this, EventArgs.Empty); }
+        public void AddRange(T[] items)
+        {
+            quiet++;
+            try { foreach (T i in items) Add(i); } finally { quiet--; }
+            OnChanged();
+        }
         protected override void InsertItem(int index, T item) { base.InsertItem(index, item); OnChanged(); }
         protected override void RemoveItem(int index) { base.RemoveItem(index); OnChanged(); }
         protected override void SetItem(int index, T item) { base.SetItem(index, item); OnChanged(); }
@@ -27,25 +33,17 @@ namespace DevExpress.XtraEditors.Controls
 {
     public enum ButtonPredefines { Glyph, Close, Right, Left, Up, Down, OK, Plus, Minus, Ellipsis, Redo, Undo, Combo, Delete, Search, SpinUp, SpinDown, SpinRight, SpinLeft, DropDown, Clear }
     public enum TextEditStyles { Standard, DisableTextEditor, HideTextEditor }
-    public enum BorderStyles { Default, NoBorder, Simple, Flat, HotFlat, UltraFlat, Style3D, Office2003 }
 
     public class EditorButton
     {
         public EditorButton() : this(ButtonPredefines.Ellipsis) { }
-        public EditorButton(ButtonPredefines kind) { Kind = kind; Visible = true; Enabled = true; Caption = ""; }
-        public EditorButton(ButtonPredefines kind, string caption) : this(kind) { Caption = caption; }
+        public EditorButton(ButtonPredefines kind) { Kind = kind; }
         public ButtonPredefines Kind { get; set; }
-        public string Caption { get; set; }
-        public bool Visible { get; set; }
-        public bool Enabled { get; set; }
-        public object Tag { get; set; }
-        public int Width { get; set; }
         /// <summary>Text shown on the plain button.</summary>
         internal string Face
         {
             get
             {
-                if (!string.IsNullOrEmpty(Caption)) return Caption;
                 switch (Kind)
                 {
                     case ButtonPredefines.Combo: case ButtonPredefines.DropDown: case ButtonPredefines.Down: return "▼";
@@ -89,8 +87,6 @@ namespace DevExpress.XtraEditors.Repository
         public bool AutoHeight { get; set; }
         public bool ReadOnly { get { return readOnly; } set { readOnly = value; OnChanged(); } }
         public AppearanceObject Appearance { get; private set; }
-        public event EventHandler EditValueChanged;
-        internal void RaiseEditValueChanged(object editor) { if (EditValueChanged != null) EditValueChanged(editor, EventArgs.Empty); }
         public void BeginInit() { }
         public void EndInit() { OnChanged(); }
     }
@@ -100,14 +96,13 @@ namespace DevExpress.XtraEditors.Repository
         CharacterCasing casing; int maxLength;
         public RepositoryItemTextEdit()
         {
-            Mask = new MaskProperties(); DisplayFormat = new FormatInfo(); EditFormat = new FormatInfo(); NullText = "";
+            Mask = new MaskProperties(); DisplayFormat = new FormatInfo(); EditFormat = new FormatInfo();
         }
         public CharacterCasing CharacterCasing { get { return casing; } set { casing = value; OnChanged(); } }
         public int MaxLength { get { return maxLength; } set { maxLength = value; OnChanged(); } }
         public MaskProperties Mask { get; private set; }
         public FormatInfo DisplayFormat { get; private set; }
         public FormatInfo EditFormat { get; private set; }
-        public string NullText { get; set; }
     }
 
     public class RepositoryItemButtonEdit : RepositoryItemTextEdit
@@ -130,12 +125,10 @@ namespace DevExpress.XtraEditors.Repository
         {
             Items = new ComboBoxItemCollection();
             Items.Changed += delegate { OnChanged(); };
-            DropDownRows = 7;
         }
         public ComboBoxItemCollection Items { get; private set; }
         /// <summary>The item is its own settings object, as callers write <c>item.Properties.Items</c>.</summary>
         public RepositoryItemComboBox Properties { get { return this; } }
-        public int DropDownRows { get; set; }
         public event EventHandler SelectedIndexChanged;
         internal void RaiseSelectedIndexChanged(object editor) { if (SelectedIndexChanged != null) SelectedIndexChanged(editor, EventArgs.Empty); }
     }
@@ -147,12 +140,7 @@ namespace DevExpress.XtraEditors.Repository
         public RepositoryItemButtonEdit VistaTimeProperties { get; private set; }
     }
 
-    public class RepositoryItemMemoEdit : RepositoryItemTextEdit
-    {
-        public RepositoryItemMemoEdit() { ScrollBars = ScrollBars.Vertical; WordWrap = true; }
-        public ScrollBars ScrollBars { get; set; }
-        public bool WordWrap { get; set; }
-    }
+    public class RepositoryItemMemoEdit : RepositoryItemTextEdit { }
 
     public class RepositoryItemCollection : NotifyList<RepositoryItem> { }
 }

@@ -7,23 +7,19 @@ using System.Windows.Forms;
 namespace DevExpress.Utils
 {
     public enum HorzAlignment { Default, Near, Center, Far }
-    public enum VertAlignment { Default, Top, Center, Bottom }
-    public enum WordWrap { Default, Wrap, NoWrap }
     public enum FormatType { None, Numeric, DateTime, Custom }
     public enum DefaultBoolean { True, False, Default }
 
     /// <summary>Font, colours and text alignment of an element; Changed fires on every setting.</summary>
     public class AppearanceObject
     {
-        Font font; Color fore = Color.Empty, back = Color.Empty, back2 = Color.Empty, border = Color.Empty;
+        Font font; Color fore = Color.Empty, back = Color.Empty;
         public AppearanceObject() { Options = new AppearanceOptions(); TextOptions = new TextOptions(this); }
         public event EventHandler Changed;
         internal void OnChanged() { if (Changed != null) Changed(this, EventArgs.Empty); }
         public Font Font { get { return font; } set { font = value; OnChanged(); } }
         public Color ForeColor { get { return fore; } set { fore = value; OnChanged(); } }
         public Color BackColor { get { return back; } set { back = value; OnChanged(); } }
-        public Color BackColor2 { get { return back2; } set { back2 = value; OnChanged(); } }
-        public Color BorderColor { get { return border; } set { border = value; OnChanged(); } }
         public AppearanceOptions Options { get; private set; }
         public TextOptions TextOptions { get; private set; }
 
@@ -44,19 +40,14 @@ namespace DevExpress.Utils
     {
         public bool UseFont { get; set; }
         public bool UseForeColor { get; set; }
-        public bool UseBackColor { get; set; }
-        public bool UseBorderColor { get; set; }
         public bool UseTextOptions { get; set; }
-        public bool UseImage { get; set; }
     }
 
     public class TextOptions
     {
-        readonly AppearanceObject owner; HorzAlignment h; VertAlignment v; WordWrap w;
+        readonly AppearanceObject owner; HorzAlignment h;
         internal TextOptions(AppearanceObject owner) { this.owner = owner; }
         public HorzAlignment HAlignment { get { return h; } set { h = value; owner.OnChanged(); } }
-        public VertAlignment VAlignment { get { return v; } set { v = value; owner.OnChanged(); } }
-        public WordWrap WordWrap { get { return w; } set { w = value; owner.OnChanged(); } }
     }
 
     public class FormatInfo
@@ -69,18 +60,13 @@ namespace DevExpress.Utils
 namespace DevExpress.Data
 {
     public enum SummaryItemType { Sum, Min, Max, Count, Average, Custom, None }
-    public enum ColumnSortOrder { None, Ascending, Descending }
 }
 
 namespace DevExpress.XtraEditors.Mask
 {
-    public enum MaskType { None, DateTime, DateTimeAdvancingCaret, Numeric, RegEx, Regular, Simple, Custom }
-
-    /// <summary>Input mask; Numeric masks limit typing to numbers.</summary>
+    /// <summary>Input mask (the date editors keep their display format).</summary>
     public class MaskProperties
     {
         public string EditMask { get; set; }
-        public MaskType MaskType { get; set; }
-        public bool UseMaskAsDisplayFormat { get; set; }
     }
 }

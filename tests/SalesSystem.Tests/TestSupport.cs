@@ -124,7 +124,14 @@ namespace SalesSystem.Tests
                     done.Set();
                 }
             });
-            if (!done.Wait(TimeSpan.FromMinutes(3))) throw new TimeoutException("UI action did not finish");
+            if (!done.Wait(TimeSpan.FromSeconds(60)))
+            {
+                // Closes what is left open, so the next test finds the UI thread free again.
+                foreach (Form f in Application.OpenForms.Cast<Form>().ToList())
+                    f.BeginInvoke(new Action(f.Close));
+                done.Wait(TimeSpan.FromSeconds(30));
+                throw new TimeoutException("UI action did not finish; open dialogs were closed");
+            }
             if (error != null) throw new Exception("UI action failed", error);
         }
 

@@ -103,9 +103,9 @@ namespace SalesSystem.Sales.Q
                 {
                     MessageBox.Show("单价不能为空，请输入数值！", "提示"); txtValue.Focus(); return;
                 }
-                if (txtValue1.Text.Trim() != "" && !VarAbstr.IsNumeric2(txtValue1.Text.Trim()))
+                if (txtValue3.Text.Trim() != "" && !VarAbstr.IsNumeric2(txtValue3.Text.Trim()))
                 {
-                    MessageBox.Show("请输入数值！", "提示"); txtValue1.Focus(); return;
+                    MessageBox.Show("请输入数值！", "提示"); txtValue3.Focus(); return;
                 }
                 string recCode = VarAbstr.GetInfoCode(comSer.Text, "-").Trim();
                 foreach (DataRow dr in dt_RecItem.Tables[0].Select())
@@ -124,12 +124,12 @@ namespace SalesSystem.Sales.Q
                 NewRow["RP_Rec_Unit"] = comUnit.Text;
                 NewRow["RP_Rec_CcyCode"] = Com_CcyCode.Text;
                 NewRow["RP_Value"] = Microsoft.VisualBasic.Conversion.Val(txtValue.Text.Trim());
-                NewRow["RP_Value1"] = Microsoft.VisualBasic.Conversion.Val(txtValue1.Text.Trim());
+                NewRow["RP_Value1"] = 0;
                 NewRow["RP_Value2"] = 0;
-                NewRow["RP_Value3"] = 0;
+                NewRow["RP_Value3"] = Microsoft.VisualBasic.Conversion.Val(txtValue3.Text.Trim());
                 NewRow["RP_Rec_NeedFlag"] = "N";
-                NewRow["RP_PickAll"] = "Y";
-                NewRow["RP_DeliAll"] = "Y";
+                NewRow["RP_PickAll"] = "N";
+                NewRow["RP_DeliAll"] = "N";
                 NewRow["RP_Rmk"] = txtRMK.Text;
                 dt_RecItem.Tables[0].Rows.Add(NewRow);
                 gridView3.FocusedRowHandle = gridView3.DataRowCount - 1;

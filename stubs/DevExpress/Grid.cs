@@ -130,7 +130,11 @@ namespace DevExpress.XtraGrid
             int moveTo = moveFrom >= 0 && hit.Type == DataGridViewHitTestType.ColumnHeader && hit.ColumnIndex != moveFrom ? hit.ColumnIndex : -1;
             inMouseUp = true;
             try { base.OnMouseUp(e); } finally { inMouseUp = false; }
-            if (moveTo >= 0) Columns[moveFrom].DisplayIndex = Columns[moveTo].DisplayIndex;
+            if (moveTo >= 0)
+            {
+                GridColumn from = (GridColumn)Columns[moveFrom].Tag, to = (GridColumn)Columns[moveTo].Tag;
+                BeginInvoke((MethodInvoker)delegate { from.VisibleIndex = to.VisibleIndex; });
+            }
             moveFrom = -1;
             owner.FwdMouseUp(e);
         }

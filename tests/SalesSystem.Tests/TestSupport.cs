@@ -98,7 +98,7 @@ namespace SalesSystem.Tests
         /// <summary>
         /// Runs the action on the UI thread. Each dialog it opens takes the next answer: a button
         /// text for a message box ("OK", "Cancel", "Yes", "No"; OK when none is left), a file path
-        /// for a file dialog (null or "Cancel" cancels it), an Action&lt;Form&gt; for any other
+        /// for a file dialog (null or "Cancel" cancels it; "OK" for the print dialog), an Action&lt;Form&gt; for any other
         /// modal form (it drives the form, which it must close).
         /// </summary>
         public static void Run(Action action, params object[] dialogAnswers)
@@ -155,6 +155,12 @@ namespace SalesSystem.Tests
                     if (answer == null || answer == "Cancel")
                     {
                         buttons.First(b => b.Text == "Cancel").PerformClick();
+                        return;
+                    }
+                    if (!f.Controls.OfType<ComboBox>().Any())
+                    {
+                        // The print dialog: no file name to fill.
+                        buttons.First(b => b.Text == answer).PerformClick();
                         return;
                     }
                     f.Controls.OfType<ComboBox>().First(c => c.DropDownStyle == ComboBoxStyle.DropDown).Text = answer;

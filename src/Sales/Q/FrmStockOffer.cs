@@ -295,6 +295,29 @@ namespace SalesSystem.Sales.Q
         }
 
         /// <summary>
+        /// The print controller of pdDocument. btnPrint_Click ends the job once more after Print()
+        /// with a fresh PrintEventArgs; Mono's standard controller fails on that second end (no
+        /// printer graphics are left), so only the end of a started job is passed on.
+        /// </summary>
+        private class ListPrintController : System.Drawing.Printing.StandardPrintController
+        {
+            private bool started;
+
+            public override void OnStartPrint(System.Drawing.Printing.PrintDocument document, System.Drawing.Printing.PrintEventArgs e)
+            {
+                base.OnStartPrint(document, e);
+                started = true;
+            }
+
+            public override void OnEndPrint(System.Drawing.Printing.PrintDocument document, System.Drawing.Printing.PrintEventArgs e)
+            {
+                if (!started) return;
+                started = false;
+                base.OnEndPrint(document, e);
+            }
+        }
+
+        /// <summary>
         /// 打印页事件: a title, the captions of gridView1's visible columns and the rows of the list
         /// page in mrc. pagerows counts the rows still to draw, so rows that do not fit go on the
         /// next sheet.
@@ -316,18 +339,23 @@ namespace SalesSystem.Sales.Q
                     total += Math.Max(c.Width, 20);
 
                 using (Font titleFont = new Font("微软雅黑", 14F, FontStyle.Bold))
-                using (Font headFont = new Font("微软雅黑", 8F, FontStyle.Bold))
-                using (Font font = new Font("微软雅黑", 8F))
+                using (Font headFont = new Font("微软雅黑", 7F, FontStyle.Bold))
+                using (Font font = new Font("微软雅黑", 7F))
                 using (StringFormat sf = new StringFormat(StringFormatFlags.NoWrap))
                 {
                     sf.Trimming = StringTrimming.EllipsisCharacter;
                     sf.LineAlignment = StringAlignment.Center;
-                    float left = e.MarginBounds.Left;
-                    float y = e.MarginBounds.Top;
-                    float scale = total > 0 ? e.MarginBounds.Width / total : 1;
-                    float rowH = font.GetHeight(e.Graphics) + 6;
+                    // Drawn in points (MarginBounds is in hundredths of an inch), so text and lines
+                    // share one unit on every print graphics.
+                    e.Graphics.PageUnit = GraphicsUnit.Point;
+                    float k = 72f / 100f;
+                    float left = e.MarginBounds.Left * k;
+                    float y = e.MarginBounds.Top * k;
+                    float bottom = e.MarginBounds.Bottom * k;
+                    float scale = total > 0 ? e.MarginBounds.Width * k / total : 1;
+                    float rowH = font.GetHeight(e.Graphics) + 5;
                     e.Graphics.DrawString("货代协议报价  第 " + pageControls1.CurrentPage + " 页", titleFont, Brushes.Black, left, y);
-                    y += titleFont.GetHeight(e.Graphics) + 10;
+                    y += titleFont.GetHeight(e.Graphics) + 8;
 
                     float x = left;
                     foreach (DevExpress.XtraGrid.Columns.GridColumn c in cols)
@@ -341,7 +369,7 @@ namespace SalesSystem.Sales.Q
                     y += rowH;
 
                     int row = dt.Rows.Count - pagerows;
-                    while (row < dt.Rows.Count && y + rowH <= e.MarginBounds.Bottom)
+                    while (row < dt.Rows.Count && y + rowH <= bottom)
                     {
                         x = left;
                         foreach (DevExpress.XtraGrid.Columns.GridColumn c in cols)

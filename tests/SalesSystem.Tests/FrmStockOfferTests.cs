@@ -333,6 +333,32 @@ namespace SalesSystem.Tests
         }
 
         [Fact]
+        public void Job10_ExportWritesTheFocusedQuotationAndItsLoadedDetailTab()
+        {
+            string file = Path.Combine(Path.GetTempPath(), "货代协议报价测试.xls");
+            Ui.Run(() =>
+            {
+                var f = Open();
+                Seek(f, "RP26010001");
+                Ui.Call(f, "btnExport_ItemClick", null, null);
+            }, file);
+
+            using (var fs = File.OpenRead(file))
+            {
+                var book = new NPOI.HSSF.UserModel.HSSFWorkbook(fs);
+                var main = book.GetSheetAt(0);
+                Assert.Equal("货代协议报价", main.SheetName);
+                var captions = main.GetRow(0).Cells.Select(c => c.StringCellValue).ToList();
+                Assert.Equal("RP26010001", main.GetRow(1).GetCell(captions.IndexOf("报价编号")).StringCellValue);
+                // The route tab is the one loaded, so it is the one detail sheet.
+                Assert.Equal(2, book.NumberOfSheets);
+                Assert.Equal("运输路线", book.GetSheetAt(1).SheetName);
+                Assert.Equal("SZ-LA", book.GetSheetAt(1).GetRow(1).GetCell(0).StringCellValue);
+            }
+            File.Delete(file);
+        }
+
+        [Fact]
         public void Job11_TheSavedColumnLayoutIsRestoredOnTheNextStart()
         {
             string file = Path.Combine(Application.StartupPath, "GridLayout", "admin_FrmStockOffer_gridView1.xml");

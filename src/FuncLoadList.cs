@@ -841,7 +841,7 @@ namespace SalesSystem
                                 }
                                 else
                                 {
-                                    strEnString = hundredString + tensString.Trim() + enUnit[i] + " " + strEnString;
+                                    strEnString = hundredString + tensString + enUnit[i] + " " + strEnString;
                                 }
                             }
                         }

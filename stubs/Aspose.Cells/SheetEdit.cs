@@ -11,10 +11,12 @@ namespace StandIn.Npoi
 {
     internal static class SheetEdit
     {
-        /// <summary>A missing or empty file gives a new workbook with one sheet (.xlsx: XSSF, else HSSF).</summary>
+        /// <summary>An empty file gives a new workbook with one sheet (.xlsx: XSSF, else HSSF); a missing one throws.</summary>
         public static IWorkbook Load(string path)
         {
-            if (File.Exists(path) && new FileInfo(path).Length > 0)
+            if (!File.Exists(path))
+                throw new FileNotFoundException("Could not find file '" + path + "'.", path);
+            if (new FileInfo(path).Length > 0)
             {
                 using (var ms = new MemoryStream(File.ReadAllBytes(path)))
                     return WorkbookFactory.Create(ms);

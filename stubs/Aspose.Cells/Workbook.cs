@@ -20,7 +20,7 @@ namespace Aspose.Cells
             Worksheets = new WorksheetCollection(this);
         }
 
-        /// <summary>Opens the file; a missing or 0-byte file gives a new workbook with one sheet.</summary>
+        /// <summary>Opens the file; a 0-byte file gives a new workbook with one sheet, a missing one throws.</summary>
         public Workbook(string file)
         {
             Book = SheetEdit.Load(file);

@@ -42,7 +42,9 @@ namespace SqlServerStandIn
             {
                 conn.Open();
                 Raw(conn, "create schema if not exists dbo; create schema if not exists sqlserver_standin; "
-                    + "create table if not exists sqlserver_standin.names(lname text primary key, name text not null)");
+                    + "create table if not exists sqlserver_standin.names(lname text primary key, name text not null); "
+                    + "create extension if not exists citext with schema public");
+                conn.Inner.ReloadTypes();   // Npgsql learns the citext type of this database
                 for (int b = 0; b < batches.Length; b++)
                 {
                     string sql = batches[b];

@@ -1,6 +1,7 @@
 // Stands in for SQL Server: turns the T-SQL the program sends into PostgreSQL, token by token
 // (no parser). Covers what the program's SQL uses: [name], TOP n, getdate(), isnull, convert,
 // '+' beside a string literal, "name = expr" select items, T-SQL column types, CREATE FUNCTION.
+// Declared text columns and parameters become citext, as SQL Server's usual collation ignores case.
 using System;
 using System.Collections.Generic;
 using System.Text;
@@ -118,7 +119,8 @@ namespace SqlServerStandIn
             int a = NextSig(t, 0, t.Count), b = a < 0 ? -1 : NextSig(t, a + 1, t.Count);
             if (a >= 0 && b >= 0 && t[a].Is("create") && t[b].Is("function"))
                 return CreateFunction(t, b + 1);
-            return new Run(t).Range(0, t.Count);
+            bool table = a >= 0 && b >= 0 && t[a].Is("create") && t[b].Is("table");
+            return new Run(t) { Declares = table, Table = table }.Range(0, t.Count);
         }
 
         static int NextSig(List<Tok> t, int i, int to)
@@ -163,7 +165,7 @@ namespace SqlServerStandIn
             if (t[end].Is(";")) end = PrevSig(t, end - 1, 0);
             if (!t[begin].Is("begin") || !t[rtn].Is("return") || !t[end].Is("end"))
                 throw new InvalidOperationException("CREATE FUNCTION: BEGIN RETURN (..) END expected");
-            Run r = new Run(t);
+            Run r = new Run(t) { Declares = true };
             return "create or replace function " + r.Range(i, open).Trim() + "(" + r.Range(open + 1, close) + ") returns "
                 + r.Range(ret + 1, asAt).Trim() + " language sql stable as $$ select " + r.Range(rtn + 1, end).Trim() + " $$";
         }
@@ -175,6 +177,9 @@ namespace SqlServerStandIn
 
             readonly List<Tok> t;
             public Run(List<Tok> tokens) { t = tokens; }
+
+            /// <summary>Declares: a text type after a name is citext. Table: its length is kept as a check.</summary>
+            public bool Declares, Table;
 
             public string Range(int from, int to)
             {
@@ -270,7 +275,15 @@ namespace SqlServerStandIn
                         case "nchar": o.Append("char"); break;
                         case "varchar": case "nvarchar":
                             int m1 = call ? NextSig(t, nx + 1, to) : -1;
-                            if (m1 >= 0 && t[m1].Is("max")) { o.Append("text"); i = NextSig(t, m1 + 1, to); }
+                            int pv = PrevSig(t, i - 1, from);
+                            if (Declares && pv >= 0 && (t[pv].Kind == TokKind.Word || t[pv].Kind == TokKind.Quoted) && !t[pv].Is("as"))
+                            {
+                                o.Append("citext");
+                                if (Table && m1 >= 0 && !t[m1].Is("max"))
+                                    o.Append(" check (char_length(" + (t[pv].Kind == TokKind.Quoted ? QuotedName(t[pv].Text) : t[pv].Text) + ") <= " + t[m1].Text + ")");
+                                if (call) i = Match(t, nx, to);
+                            }
+                            else if (m1 >= 0 && t[m1].Is("max")) { o.Append("text"); i = NextSig(t, m1 + 1, to); }
                             else o.Append("varchar");
                             break;
                         case "identity":

@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Data;
+using System.Diagnostics;
 using System.IO;
 using System.Linq;
 using System.Windows.Forms;
@@ -42,11 +43,11 @@ namespace SalesSystem.Tests
             Insert("TB_CustBookingDetail", item, "EEWB2", "1", "服装", 3, 30, 300, 20, 3.9m, 2.25m, 2000m, "HKD");
             Insert("TB_InStockRegist", "RPT_NO,RPT_WB_NO,RPT_DATE,RPT_TRUCK,RPT_DestName,RPT_InvNo,RPT_In_WB_NO",
                 "RK-EE001", "EEWB1", new DateTime(2031, 5, 1, 9, 15, 0), "粤B99999", "香港", "IN-INV-1", "IN-WB-1");
-            // Devanning: LAX9, then ONT8 written two ways (one destination).
+            // Devanning: ONT8 written two ways (one destination, as SQL Server orders it), then SBD1.
             const string deli = "BK_WB_NO,BK_ITM_NO,BK_FBA,BK_DeliType,BK_DeliTo_WhCode,BK_RPT_CTN,BK_RPT_WT,BK_RPT_VOL";
             Insert("TB_CustBookingDetail", deli, "EEWB3", "1", "FBA001", "卡车", "ont8", 10, 100.5m, 1.2m);
             Insert("TB_CustBookingDetail", deli, "EEWB3", "2", "FBA002", "卡车", "ONT8", 5, 50.25m, 0.6m);
-            Insert("TB_CustBookingDetail", deli, "EEWB3", "3", "FBA003", "卡车", "LAX9", 7, 70m, 0.9m);
+            Insert("TB_CustBookingDetail", deli, "EEWB3", "3", "FBA003", "卡车", "SBD1", 7, 70m, 0.9m);
             // Eleven labels (more than the template's ten lines), one without a weight.
             for (int i = 1; i <= 11; i++)
                 Insert("TB_LabelList", "BK_CARGO_ID,BK_WB_NO,BK_WT", "EEWB1-" + i.ToString("00"), "EEWB1", i == 5 ? 0m : 1.5m);
@@ -323,6 +324,10 @@ namespace SalesSystem.Tests
             Assert.Equal("", Text(s, 3, 0));
             Assert.True(s.PaneInformation.IsFreezePane());
             Assert.Equal(2, s.PaneInformation.HorizontalSplitPosition);
+
+            string missing = Path.Combine(dir, "none_op.xls");
+            Assert.Contains("none_op.xls", ExportExcel.OperateExcel(missing, 1, 1, 0));
+            Assert.False(File.Exists(missing));
         }
 
         [Fact]
@@ -341,6 +346,12 @@ namespace SalesSystem.Tests
             Assert.True(s.PaneInformation.IsFreezePane());
             Assert.Equal(2, s.PaneInformation.HorizontalSplitPosition);
             Assert.False(s.DisplayZeros);
+
+            string missing = Path.Combine(dir, "none_excop.xls");
+            Assert.Contains("none_excop.xls", ExportExcel.ExcOperateExcel(missing, 1, 1, 0));
+            Assert.False(File.Exists(missing));
+            foreach (int id in ExcelProcesses().Except(before))
+                Process.GetProcessById(id).Kill();
         }
 
         [Fact]
@@ -398,18 +409,18 @@ namespace SalesSystem.Tests
             Assert.Equal("KG", Text(s, 1, 4));
             Assert.Equal("MSKU1234567", Text(s, 1, 6));
             Assert.Equal("EEWB3", Text(s, 1, 9));
-            // LAX9 first, then ONT8 (both spellings), each closed by its subtotal.
-            Assert.Equal("FBA003", Text(s, 4, 1));
-            Assert.Equal("小计: ", Text(s, 5, 1));
-            Assert.Equal(7, Number(s, 5, 2));
-            Assert.Equal(70, Number(s, 5, 3));
-            Assert.Equal(new[] { "FBA001", "FBA002" }, new[] { Text(s, 6, 1), Text(s, 7, 1) }.OrderBy(x => x));
+            // ONT8 (both spellings) first, then SBD1, each closed by its subtotal.
+            Assert.Equal(new[] { "FBA001", "FBA002" }, new[] { Text(s, 4, 1), Text(s, 5, 1) }.OrderBy(x => x));
+            Assert.Equal("小计: ", Text(s, 6, 1));
+            Assert.Equal(15, Number(s, 6, 2));
+            Assert.Equal(150.75, Number(s, 6, 3), 6);
+            Assert.Equal(1.8, Number(s, 6, 4), 6);
+            Assert.Equal("FBA003", Text(s, 7, 1));
             Assert.Equal("小计: ", Text(s, 8, 1));
-            Assert.Equal(15, Number(s, 8, 2));
-            Assert.Equal(150.75, Number(s, 8, 3), 6);
-            Assert.Equal(1.8, Number(s, 8, 4), 6);
+            Assert.Equal(7, Number(s, 8, 2));
+            Assert.Equal(70, Number(s, 8, 3));
             Assert.True(At(s, 8, 1).CellStyle.GetFont(s.Workbook).IsBold);
-            Assert.False(At(s, 6, 1).CellStyle.GetFont(s.Workbook).IsBold);
+            Assert.False(At(s, 7, 1).CellStyle.GetFont(s.Workbook).IsBold);
             Assert.Equal(4, s.PaneInformation.HorizontalSplitPosition);
         }
 

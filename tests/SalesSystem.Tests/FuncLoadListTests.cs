@@ -78,8 +78,9 @@ namespace SalesSystem.Tests
             Assert.Equal("", FuncLoadList.GetTruckType("1T"));
             Assert.Equal("A  B  ", FuncLoadList.WbNO_SetLengh("AB"));
 
+            // Codes compare without case, as in SQL Server's usual collation.
             var addr = VarAbstr.GetDataSetbysql("select Addr_Code,Addr_Name from TB_BaseAddressInfo order by Addr_Code", "").Tables[0].Rows[0];
-            Assert.Equal(addr["Addr_Code"].ToString().Trim() + "-" + addr["Addr_Name"].ToString().Trim(), FuncLoadList.SearchAddress(addr["Addr_Code"].ToString()));
+            Assert.Equal(addr["Addr_Code"].ToString().Trim() + "-" + addr["Addr_Name"].ToString().Trim(), FuncLoadList.SearchAddress(addr["Addr_Code"].ToString().ToLower()));
 
             var cust = VarAbstr.GetDataSetbysql("select Cust_Code,Cust_Name from T_custExisting where System_State='Y' order by Cust_Code", "").Tables[0].Rows[0];
             Assert.Equal(cust["Cust_Code"].ToString(), FuncLoadList.LoadCustCode(cust["Cust_Name"].ToString()));
@@ -107,6 +108,7 @@ namespace SalesSystem.Tests
             Assert.Equal("One Hundred One", FuncLoadList.GetEnString("101"));
             Assert.Equal("One Thousand Five", FuncLoadList.GetEnString("1005"));
             Assert.Equal("One Million", FuncLoadList.GetEnString("1000000"));
+            Assert.Equal("One Hundred Twenty Thousand", FuncLoadList.GetEnString("120000"));
         }
 
         [Fact]

@@ -89,6 +89,9 @@ namespace SalesSystem
                         SQL += "where STK_Code ='USWH' order by AdminArea,Num_Code";
                         break;
                     default:
+                        // Other callers get the list that Search_CodeName gives them.
+                        SQL = "select Addr_Code,Num_Code,Addr_Name,AdminCode,AdminArea,BussinArea,PlaceProperty from TB_BaseAddressInfo ";
+                        SQL += "where levelnumber<3 order by AdminArea,Num_Code";
                         break;
                 }
                 // Tables[0] is assumed to exist. A failed query ends in the catch, and the grid
@@ -110,7 +113,7 @@ namespace SalesSystem
         /// <summary>
         /// Re-runs the query with the search text applied. The listed callers stay on the stkCode
         /// site. With strTiPai "T", the search also drops Addr_Code 'WUS', which the initial load
-        /// does not.
+        /// does not. FrmStockRecItem3 never lists the FBA area, as in its initial load.
         /// </summary>
         private void Search_CodeName()
         {
@@ -127,6 +130,10 @@ namespace SalesSystem
                     if (VarAbstr.strTiPai == "T")
                     {
                         SQL += " and AdminArea<>'FBA仓库' and Addr_Code<>'WUS'";
+                    }
+                    else if (VarAbstr.obj_frmName == "FrmStockRecItem3")
+                    {
+                        SQL += " and AdminArea<>'FBA仓库'";
                     }
                     // Empty text lists the whole site. Otherwise the text is matched anywhere in
                     // the code or the name. The box forces upper case, so matching upper or lower

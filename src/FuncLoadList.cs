@@ -636,6 +636,7 @@ namespace SalesSystem
                 // callers must check for both.
                 FrmSearchCust CheckCust = new FrmSearchCust();
                 CheckCust.ShowDialog();
+                CheckCust.Dispose();
                 if (VarAbstr.strCust_No != "" && VarAbstr.strCust_Name != "")
                 {
                     string[] strCust = { VarAbstr.strCust_No, VarAbstr.strCust_Name };

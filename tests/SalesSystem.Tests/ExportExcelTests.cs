@@ -198,9 +198,9 @@ namespace SalesSystem.Tests
             var labels = Enumerable.Range(13, 11).Select(i => Text(s, i, 0)).OrderBy(x => x).ToList();
             Assert.Equal(Enumerable.Range(1, 11).Select(i => "EEWB1-" + i.ToString("00")).ToList(), labels);
             Assert.Equal(10, Enumerable.Range(13, 11).Count(i => Text(s, i, 12) == "1.5"));
-            // Eleven labels push the total (row 24) and the truck (row 35) down by eleven rows.
-            Assert.Equal(15, Number(s, 34, 12));
-            Assert.Equal("粤B99999", Text(s, 45, 7));
+            // The eleventh label pushes the total (row 24) and the truck (row 35) down one row.
+            Assert.Equal(15, Number(s, 24, 12));
+            Assert.Equal("粤B99999", Text(s, 35, 7));
         }
 
         [Fact]

@@ -143,7 +143,9 @@ namespace SalesSystem.Tests
         public void Job18_FeeEditorTakesTheAddressFromTheCityFinder_AndSaves()
         {
             Quotation("RPTESTFE3", "N", "");
-            string cities = "", found = "", shown = "";
+            // As left by the delivery option of the pick/delivery editor.
+            VarAbstr.strTiPai = "P";
+            string cities = "", fba = "", found = "", shown = "";
             Ui.Run(() =>
             {
                 var list = List("RPTESTFE3", 0);
@@ -163,12 +165,16 @@ namespace SalesSystem.Tests
             }), (Action<Form>)(finder =>
             {
                 cities = Cities(finder);
+                Set(finder, "txtCodeName", "FBA");
+                Ui.Call(finder, "btnFindName_Click", null, EventArgs.Empty);
+                fba = Cities(finder);
                 Set(finder, "txtCodeName", "LA");
                 Ui.Call(finder, "btnFindName_Click", null, EventArgs.Empty);
                 found = Cities(finder);
                 DoubleClickRow(finder, 0);
             }));
             Assert.Equal("WUS;LAX;SFO;SEA;NYC;", cities);
+            Assert.Equal("", fba);
             Assert.Equal("LAX;", found);
             Assert.Equal(new[] { "请输入数值！", "费用项目保存成功！" }, Ui.Messages);
             Assert.Equal("LAX,洛杉矶,4002,2.5,10;", shown);

@@ -375,11 +375,11 @@ namespace SalesSystem.Sales.P
                             mysheet.Cells[RowNum, 13] = BKweight;
                         }
                         RowNum++;
-                        // Rows are inserted only when there are more than ten labels. Then every
-                        // label adds one row, so the total row and truck row move down by
-                        // InsertRows. With 12 labels, the total goes to row 36 and the truck to
-                        // row 47.
-                        if (intCount > 10)
+                        // The template holds ten label rows (14-23). From the tenth label on, a row
+                        // is inserted for each label still to come, so the total row and truck row
+                        // move down by InsertRows. With 12 labels, the total goes to row 26 and the
+                        // truck to row 37.
+                        if (intCount > 10 && i >= 9 && i < intCount - 1)
                         {
                             InsertRows++;
                             Excel.Range r = mysheet.Rows[RowNum, missing] as Excel.Range;

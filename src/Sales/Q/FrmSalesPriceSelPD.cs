@@ -1202,7 +1202,7 @@ namespace SalesSystem.Sales.Q
  
                 for(int i=0; i < gridView3.DataRowCount;i++)
                 {
-                     if(strAorE =="E" && gridView3.FocusedRowHandle == i)
+                     if(strAorE =="E" && rows == i)
                            continue;
                     if (gridView3.GetDataRow(i)["RT_CODE"].ToString() == CurrSelRouteCode && gridView3.GetDataRow(i)["RP_Rec_Code"].ToString() ==CurrRecCode && gridView3.GetDataRow(i)["RP_Rec_Unit"].ToString() == comUnit.Text && gridView3.GetDataRow(i)["RP_Addr_Code"].ToString() == "")
                     {
@@ -1267,6 +1267,7 @@ namespace SalesSystem.Sales.Q
             FrmFindPDCity FCity = new FrmFindPDCity();
             FCity.Owner=this;
             FCity.ShowDialog();
+            FCity.Dispose();
         }
 
         public void FuzhiData()
@@ -1323,6 +1324,8 @@ namespace SalesSystem.Sales.Q
 
         private void Com_Stock_SelectedIndexChanged(object sender, System.EventArgs e)
         {
+            if (Com_Stock.SelectedItem == null)
+                return;
             if (OptPick.Checked)
             {
                 Com_PECity.Text = Com_Stock.SelectedItem.ToString();
@@ -1345,6 +1348,7 @@ namespace SalesSystem.Sales.Q
             FrmFindPDCity FCity = new FrmFindPDCity();
             FCity.Owner = this;
             FCity.ShowDialog();
+            FCity.Dispose();
         }
 
         private void btnEdit_Click(object sender, EventArgs e)
@@ -1630,7 +1634,7 @@ namespace SalesSystem.Sales.Q
                     Aspose.Cells.Workbook workbook = new Aspose.Cells.Workbook(dlg.FileName);
                     Worksheet worksheet = workbook.Worksheets[0];
                     workbook.CalculateFormula();
-                    if ((!worksheet.Cells.Rows[2][0].StringValue.Trim().Contains("FBA CODE")) && (!worksheet.Cells.Rows[2][4].StringValue.Trim().Contains("Rate/Pallet")))
+                    if ((!worksheet.Cells.Rows[2][0].StringValue.Trim().Contains("FBA CODE")) || (!worksheet.Cells.Rows[2][4].StringValue.Trim().Contains("Rate/Pallet")))
                     {
                         MessageBox.Show("不是美国软通卡派按板收费标准文件！！！");
                         return;
@@ -1701,7 +1705,7 @@ namespace SalesSystem.Sales.Q
                         NewRow[3] = "卡派服务费";
                         NewRow[4] = "板";
                         NewRow[5] = "USD";
-                        NewRow[6] = worksheet.Cells.Rows[j][4].Value.ToString() == "" ? "0" : worksheet.Cells.Rows[j][4].Value.ToString();
+                        NewRow[6] = Convert.ToString(worksheet.Cells.Rows[j][4].Value) == "" ? "0" : Convert.ToString(worksheet.Cells.Rows[j][4].Value);
                         NewRow[7] = worksheet.Cells.Rows[j][1].StringValue.ToString() == "" ? "0" : worksheet.Cells.Rows[j][1].StringValue.ToString();
                         NewRow[8] = worksheet.Cells.Rows[j][2].StringValue.ToString() == "" ? "0" : worksheet.Cells.Rows[j][2].StringValue.ToString();
                         NewRow[9] = worksheet.Cells.Rows[j][3].StringValue.Trim() == ""?"0":worksheet.Cells.Rows[j][3].StringValue.Trim();

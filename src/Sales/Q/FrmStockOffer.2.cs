@@ -43,8 +43,8 @@ namespace SalesSystem.Sales.Q
                     return;
                 }
                 string strRPStatus = gridView1.GetRowCellValue(gridView1.FocusedRowHandle, gridView1.Columns["RP_STATUS"]).ToString(); ;
-                // The status must match this text exactly. An approved quote opens no editor.
-                if (strRPStatus == "已审核")
+                // An approved quote opens no editor; one shown as 已过期 is approved when it has a signer.
+                if (strRPStatus == "已审核" || gridView1.GetDataRow(gridView1.FocusedRowHandle)["Signer"].ToString() != "")
                 {
                     MessageBox.Show("报价已审核,不能再进行编辑!", "提示");
                     return;
@@ -308,7 +308,7 @@ namespace SalesSystem.Sales.Q
             }
 
             string strRPStatus = gridView1.GetDataRow(index)["RP_STATUS"].ToString().Trim();
-            if (strRPStatus == "已审核")
+            if (strRPStatus == "已审核" || gridView1.GetDataRow(index)["Signer"].ToString() != "")
             {
                 MessageBox.Show("报价已审核，不能再操作！  ", "提示");
                 return;
@@ -365,7 +365,7 @@ namespace SalesSystem.Sales.Q
                 return;
             }
             string strRPStatus = gridView1.GetDataRow(index)["RP_STATUS"].ToString().Trim();
-            if (strRPStatus == "已审核")
+            if (strRPStatus == "已审核" || gridView1.GetDataRow(index)["Signer"].ToString() != "")
             {
                 MessageBox.Show("    报价已审核，不能再操作！  ", "提示");
                 return;

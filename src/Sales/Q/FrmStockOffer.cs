@@ -195,11 +195,11 @@ namespace SalesSystem.Sales.Q
             try
             {
                 if (this.gridView1.DataRowCount == 0 || this.gridView1.FocusedRowHandle < 0) return;
-                // RP_STATUS here is the display text from the query. A row shown as 已过期 does not
-                // match 已审核.
+                // RP_STATUS here is the display text from the query, which shows an expired
+                // quotation as 已过期 even when approved; the signer marks it approved.
                 string cellINQ_NO = this.gridView1.GetDataRow(this.gridView1.FocusedRowHandle)["RP_NO"].ToString().Trim();
                 object s_st = this.gridView1.GetRowCellValue(this.gridView1.FocusedRowHandle, this.gridView1.Columns["RP_STATUS"]);
-                if (s_st.ToString() == "已审核")
+                if (s_st.ToString() == "已审核" || this.gridView1.GetDataRow(this.gridView1.FocusedRowHandle)["Signer"].ToString() != "")
                 {
                     MessageBox.Show("报价已审核,不能删除!", "提示", MessageBoxButtons.OK);
                     return;
@@ -421,7 +421,7 @@ namespace SalesSystem.Sales.Q
                 // records too, and the flag is passed on to the dialog.
                 if (strIsNotEdit == "N")    //可修改的时候检查
                 {
-                    if (this.gridView1.GetDataRow(this.gridView1.FocusedRowHandle)["RP_STATUS"].ToString() == "已审核")
+                    if (this.gridView1.GetDataRow(this.gridView1.FocusedRowHandle)["RP_STATUS"].ToString() == "已审核" || this.gridView1.GetDataRow(this.gridView1.FocusedRowHandle)["Signer"].ToString() != "")
                     {
                         MessageBox.Show("记录已审核,不能修改!", "提示", MessageBoxButtons.OK, MessageBoxIcon.Information);
                         return;
@@ -464,8 +464,8 @@ namespace SalesSystem.Sales.Q
             {
                 if (this.gridView1.DataRowCount == 0 || this.gridView1.FocusedRowHandle < 0) return;
                 int i = this.gridView1.FocusedRowHandle;
-                // Compares the display text, so a row shown as 已过期 is not stopped here.
-                if (this.gridView1.GetDataRow(i)["RP_STATUS"].ToString() == "已审核")
+                // A row shown as 已过期 may be approved too: the signer tells.
+                if (this.gridView1.GetDataRow(i)["RP_STATUS"].ToString() == "已审核" || this.gridView1.GetDataRow(i)["Signer"].ToString() != "")
                 {
                     MessageBox.Show("所选记录已审核！     ", "提示", MessageBoxButtons.OK);
                     return;

@@ -272,10 +272,10 @@ namespace SalesSystem.Sales.Q
         {
             if (_objPriceA.ShowDialog() == DialogResult.OK)
             {
+                this.Cust_Code.Text = VarAbstr.strCust_No;
+                this.Cust_Name.Text = VarAbstr.strCust_Name;
+                this.Cust_Name_Eng.Text = VarAbstr.strCust_Name_Eng;
             }
-            this.Cust_Code.Text = VarAbstr.strCust_No;
-            this.Cust_Name.Text = VarAbstr.strCust_Name;
-            this.Cust_Name_Eng.Text = VarAbstr.strCust_Name_Eng;
         }
         #endregion
         #region 控件数值变更事件
@@ -470,8 +470,8 @@ namespace SalesSystem.Sales.Q
                 if (IntAorEorC == 1)
                 {
                     strSql = "select top 1 RP_NO from TB_SalesPriceMain ";
-                    strSql = strSql + "where RP_Cust_Code='" + SqlText(this.Cust_Code.Text.Trim()) + "' and RP_STATUS <> 'D' and RP_End_Date>='" + this.Start_Date.Text + "'";
-                    DataSet RP_Ds = VarAbstr.GetDataSetbysql(strSql, "");
+                    strSql = strSql + "where RP_Cust_Code='" + SqlText(this.Cust_Code.Text.Trim()) + "' and RP_STATUS <> 'D' and RP_End_Date>='" + this.Start_Date.Text + "' and RP_Start_Date<=@End_Date";
+                    DataSet RP_Ds = VarAbstr.GetDataSetbysql(strSql, "", VarAbstr.Parameter("@End_Date", this.End_Date.Text));
                     if (RP_Ds.Tables[0].Rows.Count > 0)
                     {
                         MessageBox.Show("此客户已存在相同日期内的报价,请检查日期时间段！", "提示");
@@ -534,8 +534,8 @@ namespace SalesSystem.Sales.Q
                 if (IntAorEorC == 3)
                 {
                     strSql = "select top 1 RP_NO from TB_SalesPriceMain where RP_Cust_Code='" + SqlText(this.Cust_Code.Text.Trim()) + "' ";
-                    strSql = strSql + "and RP_STATUS <> 'D' and RP_End_Date>='" + this.Start_Date.Text + "'";
-                    DataSet RP_Ds = VarAbstr.GetDataSetbysql(strSql, "");
+                    strSql = strSql + "and RP_STATUS <> 'D' and RP_End_Date>='" + this.Start_Date.Text + "' and RP_Start_Date<=@End_Date";
+                    DataSet RP_Ds = VarAbstr.GetDataSetbysql(strSql, "", VarAbstr.Parameter("@End_Date", this.End_Date.Text));
                     if (RP_Ds.Tables[0].Rows.Count > 0)
                     {
                         MessageBox.Show("此客户已存在相同业务类型的报价,请检查时间段！", "提示", MessageBoxButtons.OK);

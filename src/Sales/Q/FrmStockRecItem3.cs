@@ -77,6 +77,7 @@ namespace SalesSystem.Sales.Q
             FrmFindPDCity FCity = new FrmFindPDCity();
             FCity.Owner = this;
             FCity.ShowDialog();
+            FCity.Dispose();
         }
 
         /// <summary>FrmFindPDCity 双击地点后回调：str_PickCode、str_PSCity 已填好。</summary>

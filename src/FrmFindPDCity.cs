@@ -90,9 +90,8 @@ namespace SalesSystem
                         break;
                     default:
                         // Other callers get the list that Search_CodeName gives them.
-                        SQL = "select Addr_Code,Num_Code,Addr_Name,AdminCode,AdminArea,BussinArea,PlaceProperty from TB_BaseAddressInfo ";
-                        SQL += "where levelnumber<3 order by AdminArea,Num_Code";
-                        break;
+                        Search_CodeName();
+                        return;
                 }
                 // Tables[0] is assumed to exist. A failed query ends in the catch, and the grid
                 // keeps its old source.

@@ -379,7 +379,7 @@ namespace SalesSystem.Sales.P
                         // is inserted for each label still to come, so the total row and truck row
                         // move down by InsertRows. With 12 labels, the total goes to row 26 and the
                         // truck to row 37.
-                        if (intCount > 10 && i >= 9 && i < intCount - 1)
+                        if (i >= 9 && i < intCount - 1)
                         {
                             InsertRows++;
                             Excel.Range r = mysheet.Rows[RowNum, missing] as Excel.Range;

@@ -72,16 +72,16 @@ namespace SalesSystem.Sales.Q
                       wbook.Worksheets[0].Name = FName;
                       Worksheet wsheet = wbook.Worksheets[0];
                       Range cellRange = null;                             
-                      Style aS = null;
+                      Style headerStyle = null;
 
                       #region 设置表头类型
                       // The header style starts from a fresh cell of this sheet. It then gets a
                       // silver solid fill and thin gray top and bottom borders.
-                      aS = wsheet.Cells[0, 1].GetStyle();
-                      aS.ForegroundColor = Color.Silver;                    
-                      aS.SetBorder(BorderType.TopBorder, CellBorderType.Thin, Color.Gray);
-                      aS.SetBorder(BorderType.BottomBorder, CellBorderType.Thin, Color.Gray);                  
-                      aS.Pattern = BackgroundType.Solid;
+                      headerStyle = wsheet.Cells[0, 1].GetStyle();
+                      headerStyle.ForegroundColor = Color.Silver;                    
+                      headerStyle.SetBorder(BorderType.TopBorder, CellBorderType.Thin, Color.Gray);
+                      headerStyle.SetBorder(BorderType.BottomBorder, CellBorderType.Thin, Color.Gray);                  
+                      headerStyle.Pattern = BackgroundType.Solid;
 
                       // The header style covers row 0 from column 0 across exactly as many columns
                       // as gridView1 has. Extra columns would be left unstyled.
@@ -89,7 +89,7 @@ namespace SalesSystem.Sales.Q
 
                       // The header row is 21 high and data rows are 18.
                       wsheet.Cells.SetRowHeight(0, 21);
-                      if (cellRange != null) cellRange.SetStyle(aS);
+                      if (cellRange != null) cellRange.SetStyle(headerStyle);
                       #endregion
 
                       #region 写入dataGrdiView1的头
@@ -130,24 +130,24 @@ namespace SalesSystem.Sales.Q
                           // sheetCnt unchanged, so the indexes stay packed. With routes and prices
                           // filled but customs empty, routes is 1, prices is 2, and the next
                           // filled section is 3.
-                          Worksheet wsheetz = wbook.Worksheets[sheetCnt];
+                          Worksheet sectionSheet = wbook.Worksheets[sheetCnt];
                           sheetCnt++;
 
                          
-                          // aS is taken again from the new sheet rather than reused from the
+                          // headerStyle is taken again from the new sheet rather than reused from the
                           // previous one, so each sheet's header style comes from its own workbook
                           // cell.
-                          aS = wsheetz.Cells[0, 1].GetStyle();
-                          aS.ForegroundColor = Color.Silver;
-                          aS.SetBorder(BorderType.TopBorder, CellBorderType.Thin, Color.Gray);
-                          aS.SetBorder(BorderType.BottomBorder, CellBorderType.Thin, Color.Gray);                          
-                          aS.Pattern = BackgroundType.Solid;
+                          headerStyle = sectionSheet.Cells[0, 1].GetStyle();
+                          headerStyle.ForegroundColor = Color.Silver;
+                          headerStyle.SetBorder(BorderType.TopBorder, CellBorderType.Thin, Color.Gray);
+                          headerStyle.SetBorder(BorderType.BottomBorder, CellBorderType.Thin, Color.Gray);                          
+                          headerStyle.Pattern = BackgroundType.Solid;
                           // The header style spans as many columns as this grid has. Each section
                           // below sizes its header to its own grid the same way.
-                          cellRange = wsheetz.Cells.CreateRange(0, 0, 1, gridView10.Columns.Count);
+                          cellRange = sectionSheet.Cells.CreateRange(0, 0, 1, gridView10.Columns.Count);
 
-                          wsheetz.Cells.SetRowHeight(0, 21);
-                          if (cellRange != null) cellRange.SetStyle(aS);
+                          sectionSheet.Cells.SetRowHeight(0, 21);
+                          if (cellRange != null) cellRange.SetStyle(headerStyle);
                           
                           int hrow2 = 1;
                           // The loop index is used as the row handle. Data row handles run from 0
@@ -155,23 +155,23 @@ namespace SalesSystem.Sales.Q
                           // follows the user's sort and filter, not the underlying table order.
                           for (int row = 0; row < gridView10.DataRowCount; row++)
                           {
-                              wsheetz.Cells.SetRowHeight(hrow2, 18);
+                              sectionSheet.Cells.SetRowHeight(hrow2, 18);
                               for (int i = 0; i < gridView10.Columns.Count; i++)
                               {                                      
-                                      wsheetz.Cells.SetColumnWidth(i, 12);
+                                      sectionSheet.Cells.SetColumnWidth(i, 12);
                                       // Row 0 gets the captions, which are rewritten with the same
                                       // text on every data row. A grid with columns but no rows
                                       // never reaches here, and the whole sheet is skipped above.
-                                      wsheetz.Cells[0, i].PutValue(gridView10.Columns[i].Caption);
+                                      sectionSheet.Cells[0, i].PutValue(gridView10.Columns[i].Caption);
                                       // Each value is written as trimmed text from ToString(), so
                                       // numeric and date columns arrive in Excel as text, not as
                                       // numbers.
-                                      wsheetz.Cells[hrow2, i].PutValue(gridView10.GetDataRow(row)[gridView10.Columns[i].FieldName].ToString().Trim());                                                        
+                                      sectionSheet.Cells[hrow2, i].PutValue(gridView10.GetDataRow(row)[gridView10.Columns[i].FieldName].ToString().Trim());                                                        
                                       // The style is applied at row + 1, which always equals
                                       // hrow2, because both start one below the header and advance
                                       // together. If one counter changes without the other, the
                                       // borders land on a different row than the values.
-                                      Aspose.Cells.Cell cell = wsheetz.Cells[row+1, i];
+                                      Aspose.Cells.Cell cell = sectionSheet.Cells[row+1, i];
                                       Aspose.Cells.Style style = cell.GetStyle();
                                       // Each data cell gets thin gray top and bottom borders, and
                                       // its existing style is kept apart from the borders.
@@ -183,93 +183,93 @@ namespace SalesSystem.Sales.Q
                               // Inserting at hrow2 shifts down only what lies below the last
                               // written row. Nothing is written below yet, so the next data row
                               // still lands at hrow2.
-                              wsheetz.Cells.InsertRows(hrow2, 1);
+                              sectionSheet.Cells.InsertRows(hrow2, 1);
 
                           }
                           // These fixed widths must come after the loop, because the loop sets
                           // every column it touches back to 12. Moving them above the loop would
                           // undo them. They are set even if the grid has fewer columns.
-                          wsheetz.Cells.SetColumnWidth(0, 16);
-                          wsheetz.Cells.SetColumnWidth(2, 30);
-                          wsheetz.Cells.SetColumnWidth(3, 45);
-                          wsheetz.Cells.SetColumnWidth(4, 20);
+                          sectionSheet.Cells.SetColumnWidth(0, 16);
+                          sectionSheet.Cells.SetColumnWidth(2, 30);
+                          sectionSheet.Cells.SetColumnWidth(3, 45);
+                          sectionSheet.Cells.SetColumnWidth(4, 20);
 
 
-                          wsheetz.FreezePanes(1, 0, 1, 0);   
+                          sectionSheet.FreezePanes(1, 0, 1, 0);   
                       }
 
 
                       if (gridView11.DataRowCount != 0)//运输报价
                       {
                           wbook.Worksheets.Add("运输报价");
-                          Worksheet wsheetz = wbook.Worksheets[sheetCnt];
+                          Worksheet sectionSheet = wbook.Worksheets[sheetCnt];
                           sheetCnt++;
 
 
-                          aS = wsheetz.Cells[0, 1].GetStyle();
-                          aS.ForegroundColor = Color.Silver;
-                          aS.SetBorder(BorderType.TopBorder, CellBorderType.Thin, Color.Gray);
-                          aS.SetBorder(BorderType.BottomBorder, CellBorderType.Thin, Color.Gray);
-                          aS.Pattern = BackgroundType.Solid;
-                          cellRange = wsheetz.Cells.CreateRange(0, 0, 1, gridView11.Columns.Count);
+                          headerStyle = sectionSheet.Cells[0, 1].GetStyle();
+                          headerStyle.ForegroundColor = Color.Silver;
+                          headerStyle.SetBorder(BorderType.TopBorder, CellBorderType.Thin, Color.Gray);
+                          headerStyle.SetBorder(BorderType.BottomBorder, CellBorderType.Thin, Color.Gray);
+                          headerStyle.Pattern = BackgroundType.Solid;
+                          cellRange = sectionSheet.Cells.CreateRange(0, 0, 1, gridView11.Columns.Count);
 
-                          wsheetz.Cells.SetRowHeight(0, 21);
-                          if (cellRange != null) cellRange.SetStyle(aS);
+                          sectionSheet.Cells.SetRowHeight(0, 21);
+                          if (cellRange != null) cellRange.SetStyle(headerStyle);
 
                           int hrow2 = 1;
                           for (int row = 0; row < gridView11.DataRowCount; row++)
                           {
-                              wsheetz.Cells.SetRowHeight(hrow2, 18);
+                              sectionSheet.Cells.SetRowHeight(hrow2, 18);
                               for (int i = 0; i < gridView11.Columns.Count; i++)
                               {
-                                  wsheetz.Cells.SetColumnWidth(i, 12);
-                                  wsheetz.Cells[0, i].PutValue(gridView11.Columns[i].Caption);
-                                  wsheetz.Cells[hrow2, i].PutValue(gridView11.GetDataRow(row)[gridView11.Columns[i].FieldName].ToString().Trim());
-                                  Aspose.Cells.Cell cell = wsheetz.Cells[row + 1, i];
+                                  sectionSheet.Cells.SetColumnWidth(i, 12);
+                                  sectionSheet.Cells[0, i].PutValue(gridView11.Columns[i].Caption);
+                                  sectionSheet.Cells[hrow2, i].PutValue(gridView11.GetDataRow(row)[gridView11.Columns[i].FieldName].ToString().Trim());
+                                  Aspose.Cells.Cell cell = sectionSheet.Cells[row + 1, i];
                                   Aspose.Cells.Style style = cell.GetStyle();
                                   style.SetBorder(BorderType.TopBorder, CellBorderType.Thin, Color.Gray);
                                   style.SetBorder(BorderType.BottomBorder, CellBorderType.Thin, Color.Gray);
                                   cell.SetStyle(style);
                               }
                               hrow2++;
-                              wsheetz.Cells.InsertRows(hrow2, 1);
+                              sectionSheet.Cells.InsertRows(hrow2, 1);
 
                           }
                           // This runs after the loop for the same reason: the loop resets every
                           // written column to width 12.
-                          wsheetz.Cells.SetColumnWidth(0, 16);
-                          wsheetz.Cells.SetColumnWidth(1, 30);
+                          sectionSheet.Cells.SetColumnWidth(0, 16);
+                          sectionSheet.Cells.SetColumnWidth(1, 30);
                          
 
-                          wsheetz.FreezePanes(1, 0, 1, 0);
+                          sectionSheet.FreezePanes(1, 0, 1, 0);
                       }
 
                       if (gridView2.DataRowCount != 0)//清关服务
                       {
                           wbook.Worksheets.Add("清关服务");
-                          Worksheet wsheetz = wbook.Worksheets[sheetCnt];
+                          Worksheet sectionSheet = wbook.Worksheets[sheetCnt];
                           sheetCnt++;
 
-                          aS = wsheetz.Cells[0, 1].GetStyle();
-                          aS.ForegroundColor = Color.Silver;
-                          aS.SetBorder(BorderType.TopBorder, CellBorderType.Thin, Color.Gray);
-                          aS.SetBorder(BorderType.BottomBorder, CellBorderType.Thin, Color.Gray);                          
-                          aS.Pattern = BackgroundType.Solid;
-                          cellRange = wsheetz.Cells.CreateRange(0, 0, 1, gridView2.Columns.Count);
+                          headerStyle = sectionSheet.Cells[0, 1].GetStyle();
+                          headerStyle.ForegroundColor = Color.Silver;
+                          headerStyle.SetBorder(BorderType.TopBorder, CellBorderType.Thin, Color.Gray);
+                          headerStyle.SetBorder(BorderType.BottomBorder, CellBorderType.Thin, Color.Gray);                          
+                          headerStyle.Pattern = BackgroundType.Solid;
+                          cellRange = sectionSheet.Cells.CreateRange(0, 0, 1, gridView2.Columns.Count);
 
-                          wsheetz.Cells.SetRowHeight(0, 21);
-                          if (cellRange != null) cellRange.SetStyle(aS);
+                          sectionSheet.Cells.SetRowHeight(0, 21);
+                          if (cellRange != null) cellRange.SetStyle(headerStyle);
 
                           int hrow2 = 1;
                           for (int row = 0; row < gridView2.DataRowCount; row++)
                           {
-                              wsheetz.Cells.SetRowHeight(hrow2, 18);
+                              sectionSheet.Cells.SetRowHeight(hrow2, 18);
                               for (int i = 0; i < gridView2.Columns.Count; i++)
                               {                                     
-                                      wsheetz.Cells.SetColumnWidth(i, 12);
-                                      wsheetz.Cells[0, i].PutValue(gridView2.Columns[i].Caption);
-                                      wsheetz.Cells[hrow2, i].PutValue(gridView2.GetDataRow(row)[gridView2.Columns[i].FieldName].ToString().Trim());
-                                     Aspose.Cells.Cell cell = wsheetz.Cells[row + 1, i];
+                                      sectionSheet.Cells.SetColumnWidth(i, 12);
+                                      sectionSheet.Cells[0, i].PutValue(gridView2.Columns[i].Caption);
+                                      sectionSheet.Cells[hrow2, i].PutValue(gridView2.GetDataRow(row)[gridView2.Columns[i].FieldName].ToString().Trim());
+                                     Aspose.Cells.Cell cell = sectionSheet.Cells[row + 1, i];
                                      Aspose.Cells.Style style = cell.GetStyle();
                                      style.SetBorder(BorderType.TopBorder, CellBorderType.Thin, Color.Gray);
                                      style.SetBorder(BorderType.BottomBorder, CellBorderType.Thin, Color.Gray);
@@ -277,41 +277,41 @@ namespace SalesSystem.Sales.Q
                               }
 
                               hrow2++;
-                              wsheetz.Cells.InsertRows(hrow2, 1);
+                              sectionSheet.Cells.InsertRows(hrow2, 1);
 
                           }
 
 
-                          wsheetz .FreezePanes(1, 0, 1, 0);   
+                          sectionSheet .FreezePanes(1, 0, 1, 0);   
                       }
 
                       if (gridView5.DataRowCount != 0)//海外仓服务
                       {
                           wbook.Worksheets.Add("海外仓服务");
-                          Worksheet wsheetz = wbook.Worksheets[sheetCnt];
+                          Worksheet sectionSheet = wbook.Worksheets[sheetCnt];
                           sheetCnt++;
 
-                          aS = wsheetz.Cells[0, 1].GetStyle();
-                          aS.ForegroundColor = Color.Silver;
-                          aS.SetBorder(BorderType.TopBorder, CellBorderType.Thin, Color.Gray);
-                          aS.SetBorder(BorderType.BottomBorder, CellBorderType.Thin, Color.Gray);                          
-                          aS.Pattern = BackgroundType.Solid;
-                          cellRange = wsheetz.Cells.CreateRange(0, 0, 1, gridView5.Columns.Count);
+                          headerStyle = sectionSheet.Cells[0, 1].GetStyle();
+                          headerStyle.ForegroundColor = Color.Silver;
+                          headerStyle.SetBorder(BorderType.TopBorder, CellBorderType.Thin, Color.Gray);
+                          headerStyle.SetBorder(BorderType.BottomBorder, CellBorderType.Thin, Color.Gray);                          
+                          headerStyle.Pattern = BackgroundType.Solid;
+                          cellRange = sectionSheet.Cells.CreateRange(0, 0, 1, gridView5.Columns.Count);
 
-                          wsheetz.Cells.SetRowHeight(0, 21);
-                          if (cellRange != null) cellRange.SetStyle(aS);
+                          sectionSheet.Cells.SetRowHeight(0, 21);
+                          if (cellRange != null) cellRange.SetStyle(headerStyle);
 
                           int hrow2 = 1;
                           for (int row = 0; row < gridView5.DataRowCount; row++)
                           {
-                              wsheetz.Cells.SetRowHeight(hrow2, 18);
+                              sectionSheet.Cells.SetRowHeight(hrow2, 18);
                               for (int i = 0; i < gridView5.Columns.Count; i++)
                               {
                                  
-                                      wsheetz.Cells.SetColumnWidth(i, 12);
-                                      wsheetz.Cells[0, i].PutValue(gridView5.Columns[i].Caption);
-                                      wsheetz.Cells[hrow2, i].PutValue(gridView5.GetDataRow(row)[gridView5.Columns[i].FieldName].ToString().Trim());
-                                      Aspose.Cells.Cell cell = wsheetz.Cells[row + 1, i];
+                                      sectionSheet.Cells.SetColumnWidth(i, 12);
+                                      sectionSheet.Cells[0, i].PutValue(gridView5.Columns[i].Caption);
+                                      sectionSheet.Cells[hrow2, i].PutValue(gridView5.GetDataRow(row)[gridView5.Columns[i].FieldName].ToString().Trim());
+                                      Aspose.Cells.Cell cell = sectionSheet.Cells[row + 1, i];
                                       Aspose.Cells.Style style = cell.GetStyle();
                                       style.SetBorder(BorderType.TopBorder, CellBorderType.Thin, Color.Gray);
                                       style.SetBorder(BorderType.BottomBorder, CellBorderType.Thin, Color.Gray);
@@ -319,40 +319,40 @@ namespace SalesSystem.Sales.Q
                               }
 
                               hrow2++;
-                              wsheetz.Cells.InsertRows(hrow2, 1);
+                              sectionSheet.Cells.InsertRows(hrow2, 1);
 
                           }
 
-                          wsheetz.FreezePanes(1, 0, 1, 0);  
+                          sectionSheet.FreezePanes(1, 0, 1, 0);  
                       }                       
 
                       if (gridView6.DataRowCount != 0)//提货和卡派服务
                       {
                           wbook.Worksheets.Add("提货和卡派服务");
-                          Worksheet wsheetz = wbook.Worksheets[sheetCnt];
+                          Worksheet sectionSheet = wbook.Worksheets[sheetCnt];
                           sheetCnt++;
 
-                          aS = wsheetz.Cells[0, 1].GetStyle();
-                          aS.ForegroundColor = Color.Silver;
-                          aS.SetBorder(BorderType.TopBorder, CellBorderType.Thin, Color.Gray);
-                          aS.SetBorder(BorderType.BottomBorder, CellBorderType.Thin, Color.Gray);                     
-                          aS.Pattern = BackgroundType.Solid;
-                          cellRange = wsheetz.Cells.CreateRange(0, 0, 1, gridView6.Columns.Count);
+                          headerStyle = sectionSheet.Cells[0, 1].GetStyle();
+                          headerStyle.ForegroundColor = Color.Silver;
+                          headerStyle.SetBorder(BorderType.TopBorder, CellBorderType.Thin, Color.Gray);
+                          headerStyle.SetBorder(BorderType.BottomBorder, CellBorderType.Thin, Color.Gray);                     
+                          headerStyle.Pattern = BackgroundType.Solid;
+                          cellRange = sectionSheet.Cells.CreateRange(0, 0, 1, gridView6.Columns.Count);
 
-                          wsheetz.Cells.SetRowHeight(0, 21);
-                          if (cellRange != null) cellRange.SetStyle(aS);
+                          sectionSheet.Cells.SetRowHeight(0, 21);
+                          if (cellRange != null) cellRange.SetStyle(headerStyle);
 
                           int hrow2 = 1;
                           for (int row = 0; row < gridView6.DataRowCount; row++)
                           {
-                              wsheetz.Cells.SetRowHeight(hrow2, 18);
+                              sectionSheet.Cells.SetRowHeight(hrow2, 18);
                               for (int i = 0; i < gridView6.Columns.Count; i++)
                               {
                                    
-                                      wsheetz.Cells.SetColumnWidth(i, 12);
-                                      wsheetz.Cells[0, i].PutValue(gridView6.Columns[i].Caption);
-                                      wsheetz.Cells[hrow2, i].PutValue(gridView6.GetDataRow(row)[gridView6.Columns[i].FieldName].ToString().Trim());
-                                      Aspose.Cells.Cell cell = wsheetz.Cells[row + 1, i];
+                                      sectionSheet.Cells.SetColumnWidth(i, 12);
+                                      sectionSheet.Cells[0, i].PutValue(gridView6.Columns[i].Caption);
+                                      sectionSheet.Cells[hrow2, i].PutValue(gridView6.GetDataRow(row)[gridView6.Columns[i].FieldName].ToString().Trim());
+                                      Aspose.Cells.Cell cell = sectionSheet.Cells[row + 1, i];
                                       Aspose.Cells.Style style = cell.GetStyle();
                                       style.SetBorder(BorderType.TopBorder, CellBorderType.Thin, Color.Gray);
                                       style.SetBorder(BorderType.BottomBorder, CellBorderType.Thin, Color.Gray);
@@ -360,53 +360,53 @@ namespace SalesSystem.Sales.Q
                               }
 
                               hrow2++;
-                              wsheetz.Cells.InsertRows(hrow2, 1);
+                              sectionSheet.Cells.InsertRows(hrow2, 1);
 
                           }
 
-                          wsheetz.FreezePanes(1, 0, 1, 0); 
+                          sectionSheet.FreezePanes(1, 0, 1, 0); 
                       }
 
                       if (gridView7.DataRowCount != 0)//空运
                       {                          
                           {
                               wbook.Worksheets.Add("空运货物中转");
-                            Worksheet wsheetz = wbook.Worksheets[sheetCnt];
+                            Worksheet sectionSheet = wbook.Worksheets[sheetCnt];
                             sheetCnt++;
 
                            
-                            aS = wsheetz.Cells[0, 1].GetStyle();
-                            aS.ForegroundColor = Color.Silver;
-                            aS.SetBorder(BorderType.TopBorder, CellBorderType.Thin, Color.Gray);
-                            aS.SetBorder(BorderType.BottomBorder, CellBorderType.Thin, Color.Gray);                       
-                            aS.Pattern = BackgroundType.Solid;
-                            cellRange = wsheetz.Cells.CreateRange(0, 0, 1, gridView7.Columns.Count);
+                            headerStyle = sectionSheet.Cells[0, 1].GetStyle();
+                            headerStyle.ForegroundColor = Color.Silver;
+                            headerStyle.SetBorder(BorderType.TopBorder, CellBorderType.Thin, Color.Gray);
+                            headerStyle.SetBorder(BorderType.BottomBorder, CellBorderType.Thin, Color.Gray);                       
+                            headerStyle.Pattern = BackgroundType.Solid;
+                            cellRange = sectionSheet.Cells.CreateRange(0, 0, 1, gridView7.Columns.Count);
 
-                            wsheetz.Cells.SetRowHeight(0, 21);
-                            if (cellRange != null) cellRange.SetStyle(aS);
+                            sectionSheet.Cells.SetRowHeight(0, 21);
+                            if (cellRange != null) cellRange.SetStyle(headerStyle);
 
                             int hrow2 = 1;
                             for (int row = 0; row < gridView7.DataRowCount; row++)
                             {
-                                wsheetz.Cells.SetRowHeight(hrow2, 18);
+                                sectionSheet.Cells.SetRowHeight(hrow2, 18);
                                 for (int i = 0; i < gridView7.Columns.Count; i++)
                                 {
                                   
-                                        wsheetz.Cells.SetColumnWidth(i, 12);
-                                        wsheetz.Cells[0, i].PutValue(gridView7.Columns[i].Caption);
-                                        wsheetz.Cells[hrow2, i].PutValue(gridView7.GetDataRow(row)[gridView7.Columns[i].FieldName].ToString().Trim());
-                                        Aspose.Cells.Cell cell = wsheetz.Cells[row + 1, i];
+                                        sectionSheet.Cells.SetColumnWidth(i, 12);
+                                        sectionSheet.Cells[0, i].PutValue(gridView7.Columns[i].Caption);
+                                        sectionSheet.Cells[hrow2, i].PutValue(gridView7.GetDataRow(row)[gridView7.Columns[i].FieldName].ToString().Trim());
+                                        Aspose.Cells.Cell cell = sectionSheet.Cells[row + 1, i];
                                         Aspose.Cells.Style style = cell.GetStyle();
                                         style.SetBorder(BorderType.TopBorder, CellBorderType.Thin, Color.Gray);
                                         style.SetBorder(BorderType.BottomBorder, CellBorderType.Thin, Color.Gray);
                                         cell.SetStyle(style);
                                 }
                                 hrow2++;
-                                wsheetz.Cells.InsertRows(hrow2, 1);
+                                sectionSheet.Cells.InsertRows(hrow2, 1);
 
                             }
 
-                            wsheetz.FreezePanes(1, 0, 1, 0); 
+                            sectionSheet.FreezePanes(1, 0, 1, 0); 
                           }
                       }
 
@@ -414,31 +414,31 @@ namespace SalesSystem.Sales.Q
                       {                          
                           {
                               wbook.Worksheets.Add("海运货物中转");
-                            Worksheet wsheetz = wbook.Worksheets[sheetCnt];
+                            Worksheet sectionSheet = wbook.Worksheets[sheetCnt];
                             sheetCnt++;
 
                            
-                            aS = wsheetz.Cells[0, 1].GetStyle();
-                            aS.ForegroundColor = Color.Silver;
-                            aS.SetBorder(BorderType.TopBorder, CellBorderType.Thin, Color.Gray);
-                            aS.SetBorder(BorderType.BottomBorder, CellBorderType.Thin, Color.Gray);                      
-                            aS.Pattern = BackgroundType.Solid;
-                            cellRange = wsheetz.Cells.CreateRange(0, 0, 1, gridView8.Columns.Count);
+                            headerStyle = sectionSheet.Cells[0, 1].GetStyle();
+                            headerStyle.ForegroundColor = Color.Silver;
+                            headerStyle.SetBorder(BorderType.TopBorder, CellBorderType.Thin, Color.Gray);
+                            headerStyle.SetBorder(BorderType.BottomBorder, CellBorderType.Thin, Color.Gray);                      
+                            headerStyle.Pattern = BackgroundType.Solid;
+                            cellRange = sectionSheet.Cells.CreateRange(0, 0, 1, gridView8.Columns.Count);
 
-                            wsheetz.Cells.SetRowHeight(0, 21);
-                            if (cellRange != null) cellRange.SetStyle(aS);
+                            sectionSheet.Cells.SetRowHeight(0, 21);
+                            if (cellRange != null) cellRange.SetStyle(headerStyle);
 
                             int hrow2 = 1;
                             for (int row = 0; row < gridView8.DataRowCount; row++)
                             {
-                                wsheetz.Cells.SetRowHeight(hrow2, 18);
+                                sectionSheet.Cells.SetRowHeight(hrow2, 18);
                                 for (int i = 0; i < gridView8.Columns.Count; i++)
                                 {
                                    
-                                        wsheetz.Cells.SetColumnWidth(i, 12);
-                                        wsheetz.Cells[0, i].PutValue(gridView8.Columns[i].Caption);
-                                        wsheetz.Cells[hrow2, i].PutValue(gridView8.GetDataRow(row)[gridView8.Columns[i].FieldName].ToString().Trim());
-                                        Aspose.Cells.Cell cell = wsheetz.Cells[row + 1, i];
+                                        sectionSheet.Cells.SetColumnWidth(i, 12);
+                                        sectionSheet.Cells[0, i].PutValue(gridView8.Columns[i].Caption);
+                                        sectionSheet.Cells[hrow2, i].PutValue(gridView8.GetDataRow(row)[gridView8.Columns[i].FieldName].ToString().Trim());
+                                        Aspose.Cells.Cell cell = sectionSheet.Cells[row + 1, i];
                                         Aspose.Cells.Style style = cell.GetStyle();
                                         style.SetBorder(BorderType.TopBorder, CellBorderType.Thin, Color.Gray);
                                         style.SetBorder(BorderType.BottomBorder, CellBorderType.Thin, Color.Gray);
@@ -446,11 +446,11 @@ namespace SalesSystem.Sales.Q
                                 }
 
                                 hrow2++;
-                                wsheetz.Cells.InsertRows(hrow2, 1);
+                                sectionSheet.Cells.InsertRows(hrow2, 1);
 
                             }
 
-                            wsheetz.FreezePanes(1, 0, 1, 0);   
+                            sectionSheet.FreezePanes(1, 0, 1, 0);   
 
                           }
                       }
@@ -462,33 +462,33 @@ namespace SalesSystem.Sales.Q
                           {                            
                                
                               wbook.Worksheets.Add("包仓和其他非主营业务");
-                            Worksheet wsheetz = wbook.Worksheets[sheetCnt];
+                            Worksheet sectionSheet = wbook.Worksheets[sheetCnt];
                             sheetCnt ++;
 
                           
 
 
-                            aS = wsheetz.Cells[0, 1].GetStyle();
-                            aS.ForegroundColor = Color.Silver;
-                            aS.SetBorder(BorderType.TopBorder, CellBorderType.Thin, Color.Gray);
-                            aS.SetBorder(BorderType.BottomBorder, CellBorderType.Thin, Color.Gray);                      
-                            aS.Pattern = BackgroundType.Solid;
-                            cellRange = wsheetz.Cells.CreateRange(0, 0, 1, gridView9.Columns.Count);
+                            headerStyle = sectionSheet.Cells[0, 1].GetStyle();
+                            headerStyle.ForegroundColor = Color.Silver;
+                            headerStyle.SetBorder(BorderType.TopBorder, CellBorderType.Thin, Color.Gray);
+                            headerStyle.SetBorder(BorderType.BottomBorder, CellBorderType.Thin, Color.Gray);                      
+                            headerStyle.Pattern = BackgroundType.Solid;
+                            cellRange = sectionSheet.Cells.CreateRange(0, 0, 1, gridView9.Columns.Count);
 
-                            wsheetz.Cells.SetRowHeight(0, 21);
-                            if (cellRange != null) cellRange.SetStyle(aS);
+                            sectionSheet.Cells.SetRowHeight(0, 21);
+                            if (cellRange != null) cellRange.SetStyle(headerStyle);
 
                             int hrow2 = 1;
                             for (int row = 0; row < gridView9.DataRowCount; row++)
                             {
-                                wsheetz.Cells.SetRowHeight(hrow2, 18);
+                                sectionSheet.Cells.SetRowHeight(hrow2, 18);
                                 for (int i = 0; i < gridView9.Columns.Count; i++)
                                 {
                                   
-                                        wsheetz.Cells.SetColumnWidth(i, 12);
-                                        wsheetz.Cells[0, i].PutValue(gridView9.Columns[i].Caption);
-                                        wsheetz.Cells[hrow2, i].PutValue(gridView9.GetDataRow(row)[gridView9.Columns[i].FieldName].ToString().Trim());
-                                        Aspose.Cells.Cell cell = wsheetz.Cells[row + 1, i];
+                                        sectionSheet.Cells.SetColumnWidth(i, 12);
+                                        sectionSheet.Cells[0, i].PutValue(gridView9.Columns[i].Caption);
+                                        sectionSheet.Cells[hrow2, i].PutValue(gridView9.GetDataRow(row)[gridView9.Columns[i].FieldName].ToString().Trim());
+                                        Aspose.Cells.Cell cell = sectionSheet.Cells[row + 1, i];
                                         Aspose.Cells.Style style = cell.GetStyle();
                                         style.SetBorder(BorderType.TopBorder, CellBorderType.Thin, Color.Gray);
                                         style.SetBorder(BorderType.BottomBorder, CellBorderType.Thin, Color.Gray);
@@ -496,11 +496,11 @@ namespace SalesSystem.Sales.Q
                                 }
 
                                 hrow2++;
-                                wsheetz.Cells.InsertRows(hrow2, 1);
+                                sectionSheet.Cells.InsertRows(hrow2, 1);
 
                             }
 
-                            wsheetz.FreezePanes(1, 0, 1, 0);   
+                            sectionSheet.FreezePanes(1, 0, 1, 0);   
 
                           }
                       }
@@ -510,36 +510,36 @@ namespace SalesSystem.Sales.Q
 
                           {
                               wbook.Worksheets.Add("空运货代服务");
-                            Worksheet wsheetz = wbook.Worksheets[sheetCnt];
+                            Worksheet sectionSheet = wbook.Worksheets[sheetCnt];
                             sheetCnt++;
 
                           
 
-                            aS = wsheetz.Cells[0, 1].GetStyle();
-                            aS.ForegroundColor = Color.Silver;
-                            aS.SetBorder(BorderType.TopBorder, CellBorderType.Thin, Color.Gray);
-                            aS.SetBorder(BorderType.BottomBorder, CellBorderType.Thin, Color.Gray);
+                            headerStyle = sectionSheet.Cells[0, 1].GetStyle();
+                            headerStyle.ForegroundColor = Color.Silver;
+                            headerStyle.SetBorder(BorderType.TopBorder, CellBorderType.Thin, Color.Gray);
+                            headerStyle.SetBorder(BorderType.BottomBorder, CellBorderType.Thin, Color.Gray);
                             
-                            aS.Pattern = BackgroundType.Solid;
-                            cellRange = wsheetz.Cells.CreateRange(0, 0, 1, gridView3.Columns.Count);
+                            headerStyle.Pattern = BackgroundType.Solid;
+                            cellRange = sectionSheet.Cells.CreateRange(0, 0, 1, gridView3.Columns.Count);
 
-                            wsheetz.Cells.SetRowHeight(0, 21);
-                            if (cellRange != null) cellRange.SetStyle(aS);
+                            sectionSheet.Cells.SetRowHeight(0, 21);
+                            if (cellRange != null) cellRange.SetStyle(headerStyle);
 
                             int hrow2 = 1;
                             for (int row = 0; row < gridView3.DataRowCount; row++)
                             {
-                                wsheetz.Cells.SetRowHeight(hrow2, 18);
+                                sectionSheet.Cells.SetRowHeight(hrow2, 18);
                                 for (int i = 0; i < gridView3.Columns.Count; i++)
                                 {
                                   
-                                        wsheetz.Cells.SetColumnWidth(i, 12);
+                                        sectionSheet.Cells.SetColumnWidth(i, 12);
 
 
 
-                                        wsheetz.Cells[0, i].PutValue(gridView3.Columns[i].Caption);
-                                        wsheetz.Cells[hrow2, i].PutValue(gridView3.GetDataRow(row)[gridView3.Columns[i].FieldName].ToString().Trim());
-                                        Aspose.Cells.Cell cell = wsheetz.Cells[row + 1, i];
+                                        sectionSheet.Cells[0, i].PutValue(gridView3.Columns[i].Caption);
+                                        sectionSheet.Cells[hrow2, i].PutValue(gridView3.GetDataRow(row)[gridView3.Columns[i].FieldName].ToString().Trim());
+                                        Aspose.Cells.Cell cell = sectionSheet.Cells[row + 1, i];
                                         Aspose.Cells.Style style = cell.GetStyle();
                                         style.SetBorder(BorderType.TopBorder, CellBorderType.Thin, Color.Gray);
                                         style.SetBorder(BorderType.BottomBorder, CellBorderType.Thin, Color.Gray);
@@ -547,10 +547,10 @@ namespace SalesSystem.Sales.Q
                                 }
 
                                 hrow2++;
-                                wsheetz.Cells.InsertRows(hrow2, 1);
+                                sectionSheet.Cells.InsertRows(hrow2, 1);
 
                             }
-                            wsheetz.FreezePanes(1, 0, 1, 0);   
+                            sectionSheet.FreezePanes(1, 0, 1, 0);   
 
                           }
                       }
@@ -560,31 +560,31 @@ namespace SalesSystem.Sales.Q
 
                           {
                               wbook.Worksheets.Add("海运货代服务");
-                            Worksheet wsheetz = wbook.Worksheets[sheetCnt];
+                            Worksheet sectionSheet = wbook.Worksheets[sheetCnt];
                             sheetCnt++;
 
-                            aS = wsheetz.Cells[0, 1].GetStyle();
-                            aS.ForegroundColor = Color.Silver;
-                            aS.SetBorder(BorderType.TopBorder, CellBorderType.Thin, Color.Gray);
-                            aS.SetBorder(BorderType.BottomBorder, CellBorderType.Thin, Color.Gray);
+                            headerStyle = sectionSheet.Cells[0, 1].GetStyle();
+                            headerStyle.ForegroundColor = Color.Silver;
+                            headerStyle.SetBorder(BorderType.TopBorder, CellBorderType.Thin, Color.Gray);
+                            headerStyle.SetBorder(BorderType.BottomBorder, CellBorderType.Thin, Color.Gray);
                             
-                            aS.Pattern = BackgroundType.Solid;
-                            cellRange = wsheetz.Cells.CreateRange(0, 0, 1, gridView4.Columns.Count);
+                            headerStyle.Pattern = BackgroundType.Solid;
+                            cellRange = sectionSheet.Cells.CreateRange(0, 0, 1, gridView4.Columns.Count);
 
-                            wsheetz.Cells.SetRowHeight(0, 21);
-                            if (cellRange != null) cellRange.SetStyle(aS);
+                            sectionSheet.Cells.SetRowHeight(0, 21);
+                            if (cellRange != null) cellRange.SetStyle(headerStyle);
 
                             int hrow2 = 1;
                             for (int row = 0; row < gridView4.DataRowCount; row++)
                             {
-                                wsheetz.Cells.SetRowHeight(hrow2, 18);
+                                sectionSheet.Cells.SetRowHeight(hrow2, 18);
                                 for (int i = 0; i < gridView4.Columns.Count; i++)
                                 {                                     
-                                        wsheetz.Cells.SetColumnWidth(i, 12);
-                                        wsheetz.Cells[0, i].PutValue(gridView4.Columns[i].Caption);
-                                        wsheetz.Cells[hrow2, i].PutValue(gridView4.GetDataRow(row)[gridView4.Columns[i].FieldName].ToString().Trim());
+                                        sectionSheet.Cells.SetColumnWidth(i, 12);
+                                        sectionSheet.Cells[0, i].PutValue(gridView4.Columns[i].Caption);
+                                        sectionSheet.Cells[hrow2, i].PutValue(gridView4.GetDataRow(row)[gridView4.Columns[i].FieldName].ToString().Trim());
 
-                                        Aspose.Cells.Cell cell = wsheetz.Cells[row + 1, i];
+                                        Aspose.Cells.Cell cell = sectionSheet.Cells[row + 1, i];
                                         Aspose.Cells.Style style=cell.GetStyle(); 
                                         style.SetBorder(BorderType.TopBorder, CellBorderType.Thin, Color.Gray);
                                         style.SetBorder(BorderType.BottomBorder, CellBorderType.Thin, Color.Gray);
@@ -592,11 +592,11 @@ namespace SalesSystem.Sales.Q
                                 }
 
                                 hrow2++;
-                                wsheetz.Cells.InsertRows(hrow2, 1);
+                                sectionSheet.Cells.InsertRows(hrow2, 1);
 
                             }
 
-                            wsheetz.FreezePanes(1, 0, 1, 0);
+                            sectionSheet.FreezePanes(1, 0, 1, 0);
 
                           }
                       }

@@ -470,15 +470,15 @@ namespace SalesSystem.Sales.Q
                     MessageBox.Show("所选记录已审核！     ", "提示", MessageBoxButtons.OK);
                     return;
                 }
-                string cellDispatchNo = this.gridView1.GetDataRow(i)["RP_NO"].ToString().Trim();
-                if (cellDispatchNo == "")
+                string cellRP_NO = this.gridView1.GetDataRow(i)["RP_NO"].ToString().Trim();
+                if (cellRP_NO == "")
                 {
                     MessageBox.Show("请选择要审核的记录！     ", "提示");
                     return;
                 }
-                if (MessageBox.Show("确定要【审核】【" + cellDispatchNo + "】 的记录？", "提示", MessageBoxButtons.OKCancel) == DialogResult.OK)
+                if (MessageBox.Show("确定要【审核】【" + cellRP_NO + "】 的记录？", "提示", MessageBoxButtons.OKCancel) == DialogResult.OK)
                 {
-                    string strSQL = "update TB_SalesPriceMain set RP_STATUS = 'Y',Signer='" + (VarAbstr.g_UserCodeName ?? "").Replace("'", "''") + "',SignerDate=getdate() where RP_NO = '" + cellDispatchNo.Replace("'", "''") + "'";
+                    string strSQL = "update TB_SalesPriceMain set RP_STATUS = 'Y',Signer='" + (VarAbstr.g_UserCodeName ?? "").Replace("'", "''") + "',SignerDate=getdate() where RP_NO = '" + cellRP_NO.Replace("'", "''") + "'";
                     VarAbstr.DoSqlString(strSQL);
                     // The cached row is updated in place instead of reloading, so the current page
                     // and focus stay.
@@ -502,8 +502,8 @@ namespace SalesSystem.Sales.Q
             {
                 if (this.gridView1.DataRowCount == 0 || this.gridView1.FocusedRowHandle < 0) return;
                 int i = this.gridView1.FocusedRowHandle;
-                string cellDispatchNo = this.gridView1.GetDataRow(i)["RP_NO"].ToString().Trim();
-                if (cellDispatchNo == "")
+                string cellRP_NO = this.gridView1.GetDataRow(i)["RP_NO"].ToString().Trim();
+                if (cellRP_NO == "")
                 {
                     MessageBox.Show("请选择要反审核的记录！            ", "提示", MessageBoxButtons.OK);
                     return;
@@ -514,10 +514,10 @@ namespace SalesSystem.Sales.Q
                     MessageBox.Show("所选记录未审核！     ", "提示", MessageBoxButtons.OK);
                     return;
                 }
-                if (MessageBox.Show("确定要【反审核】【" + cellDispatchNo + "】 的记录？", "提示", MessageBoxButtons.OKCancel) == DialogResult.OK)
+                if (MessageBox.Show("确定要【反审核】【" + cellRP_NO + "】 的记录？", "提示", MessageBoxButtons.OKCancel) == DialogResult.OK)
                 {
                     // Un-approving also clears the signer and signing time.
-                    VarAbstr.DoSqlString("update TB_SalesPriceMain set RP_STATUS = 'N',Signer=null,SignerDate=null where RP_NO = '" + cellDispatchNo.Replace("'", "''") + "'");
+                    VarAbstr.DoSqlString("update TB_SalesPriceMain set RP_STATUS = 'N',Signer=null,SignerDate=null where RP_NO = '" + cellRP_NO.Replace("'", "''") + "'");
                     // Local row is kept in step with the update without a reload.
                     this.gridView1.GetDataRow(i)["RP_STATUS"] = "未审核";
                     this.gridView1.GetDataRow(i)["Signer"] = System.DBNull.Value;
@@ -544,8 +544,8 @@ namespace SalesSystem.Sales.Q
 
         private void GridMain_KeyDown(object sender, System.Windows.Forms.KeyEventArgs e)
         {
-            // 46 is Keys.Delete. Delete asks for confirmation inside exe_Delete_Row.
-            if (e.KeyValue == 46)
+            // Delete asks for confirmation inside exe_Delete_Row.
+            if (e.KeyValue == (int)Keys.Delete)
             {
                 exe_Delete_Row();
             }

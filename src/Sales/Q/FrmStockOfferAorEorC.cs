@@ -16,7 +16,7 @@ namespace SalesSystem.Sales.Q
         private int IntAorEorC = 0;
 
         private string strRPNo = "";
-        private FrmSearchCust _objPriceA = new FrmSearchCust();
+        private FrmSearchCust _objSearchCust = new FrmSearchCust();
         public FrmStockOffer _objSalePrice;
         public FrmStockOfferAorEorC()
         {
@@ -75,8 +75,7 @@ namespace SalesSystem.Sales.Q
                 this.com_CarType.SelectedIndex = 0;
                 this.Com_CcyCode.SelectedIndex = 1;
                 this.Com_OptTaxRate.SelectedIndex = 1;
-                DateTime MyDATE = DateTime.Now.AddYears(1);
-                this.End_Date.Text = MyDATE.AddDays(-1).ToString("yyyy-MM-dd");
+                this.End_Date.Text = DateTime.Now.AddYears(1).AddDays(-1).ToString("yyyy-MM-dd");
                 this.Cust_Name.Text = "";
                 this.Cust_Name_Eng.Text = "";
 
@@ -270,7 +269,7 @@ namespace SalesSystem.Sales.Q
         #endregion
         private void Cust_Code_ButtonClick(object sender, DevExpress.XtraEditors.Controls.ButtonPressedEventArgs e)
         {
-            if (_objPriceA.ShowDialog() == DialogResult.OK)
+            if (_objSearchCust.ShowDialog() == DialogResult.OK)
             {
                 this.Cust_Code.Text = VarAbstr.strCust_No;
                 this.Cust_Name.Text = VarAbstr.strCust_Name;
@@ -477,14 +476,14 @@ namespace SalesSystem.Sales.Q
                         MessageBox.Show("此客户已存在相同日期内的报价,请检查日期时间段！", "提示");
                         return;
                     }
-                    string BfReportName = VarAbstr.GetSeqNoByYYMM("RP");
+                    string rpno = VarAbstr.GetSeqNoByYYMM("RP");
 
                     strSql = "insert into TB_SalesPriceMain(RP_NO,RP_Cust_Code,RP_Cust_Name,RP_Year,RP_BusinessType,";
                     strSql = strSql + "RP_Start_Date,RP_End_Date,RP_SalesCode,RP_SalesName,VolumeWeightRate,RP_Currency,Cust_BalanceType,BalanceDays,";
                     strSql = strSql + "AccountsDay,RP_Cal_CurrRate,CheckAccoutDay,PaymentDay,OptTaxRateFlag,";
                     strSql = strSql + "OptTaxRateName,OptTaxRate,RP_RMK,RP_STATUS,Recorder,RecordDate,RP_TruckType,RP_CHGWT_TYPE) values (";
 
-                    strSql = strSql + "'" + BfReportName + "','" + SqlText(this.Cust_Code.Text.Trim()) + "',";
+                    strSql = strSql + "'" + rpno + "','" + SqlText(this.Cust_Code.Text.Trim()) + "',";
                     strSql = strSql + "'" + SqlText(this.Cust_Name.Text.Trim()) + "','" + this.Start_Date.Text.Substring(0, 4) + "','B10-国际货代',";
                     strSql = strSql + "'" + VarAbstr.MyDATE(this.Start_Date.Text) + "','" + VarAbstr.MyDATE(this.End_Date.Text.ToString()) + "',";
                     strSql = strSql + "'" + SqlText(this.Com_SaleName.Text.Trim().Substring(0, this.Com_SaleName.Text.Trim().IndexOf("-"))) + "',";

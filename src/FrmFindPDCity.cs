@@ -163,7 +163,7 @@ namespace SalesSystem
         private void txtCodeName_KeyPress(object sender, KeyPressEventArgs e)
         {
             // Enter in the search box runs the same search as the button.
-            if ((int)e.KeyChar == '\r')
+            if (e.KeyChar == '\r')
             {
                 Search_CodeName();
             }

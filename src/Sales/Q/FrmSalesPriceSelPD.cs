@@ -107,7 +107,7 @@ namespace SalesSystem.Sales.Q
         /// 必需的设计器变量。
         /// </summary>
         private System.ComponentModel.IContainer components = null;
-        private int rows = 0;
+        private int editRowHandle = 0;
         private string CurrRecCode;
         private string CurrRecName;
         private string CurrSelRouteCode;
@@ -1087,7 +1087,7 @@ namespace SalesSystem.Sales.Q
         {
             try
             {
-                bool flag = true;
+                bool isUnique = true;
                 //收费代码
                 if (comSer.Text != "")
                 {
@@ -1202,11 +1202,11 @@ namespace SalesSystem.Sales.Q
  
                 for(int i=0; i < gridView3.DataRowCount;i++)
                 {
-                     if(strAorE =="E" && rows == i)
+                     if(strAorE =="E" && editRowHandle == i)
                            continue;
                     if (gridView3.GetDataRow(i)["RT_CODE"].ToString() == CurrSelRouteCode && gridView3.GetDataRow(i)["RP_Rec_Code"].ToString() ==CurrRecCode && gridView3.GetDataRow(i)["RP_Rec_Unit"].ToString() == comUnit.Text && gridView3.GetDataRow(i)["RP_Addr_Code"].ToString() == "")
                     {
-                        flag = false;
+                        isUnique = false;
                         MessageBox.Show("路线【" + CurrSelRouteCode + " 】已存在相同报价 ！", "提示", MessageBoxButtons.OK);
                         break;
                     }
@@ -1217,13 +1217,13 @@ namespace SalesSystem.Sales.Q
                         return;
                     }
                 }
-                if (!flag)
+                if (!isUnique)
                 {
                     return;
                 }
                 if (strAorE =="E")
                 {
-                    dt_RecItem.Tables[0].Rows.Remove(gridView3.GetDataRow(rows));
+                    dt_RecItem.Tables[0].Rows.Remove(gridView3.GetDataRow(editRowHandle));
                     this.btnEdit.Enabled = false;
                     this.btnDelete.Visible = true;
                     this.btnAdd.Enabled = true;
@@ -1471,7 +1471,7 @@ namespace SalesSystem.Sales.Q
                 }
                 strAorE = "E";
                 btnEdit.Text = "保存";
-                rows = gridView3.FocusedRowHandle;
+                editRowHandle = gridView3.FocusedRowHandle;
                 str_RT_Code = gridView3.GetDataRow(gridView3.FocusedRowHandle)["RT_CODE"].ToString();
 
                 if (gridView3.GetDataRow(gridView3.FocusedRowHandle)["RP_Rec_Code"].ToString() == "5001")
@@ -1492,7 +1492,7 @@ namespace SalesSystem.Sales.Q
                 }
 
 
-                comSer.Text = gridView3.GetDataRow(gridView3.FocusedRowHandle)["RP_Rec_Code"].ToString().ToString() +'-' +gridView3.GetDataRow(gridView3.FocusedRowHandle)["RP_Rec_Name"].ToString();
+                comSer.Text = gridView3.GetDataRow(gridView3.FocusedRowHandle)["RP_Rec_Code"].ToString() +'-' +gridView3.GetDataRow(gridView3.FocusedRowHandle)["RP_Rec_Name"].ToString();
                 comUnit.Text = gridView3.GetDataRow(gridView3.FocusedRowHandle)["RP_Rec_Unit"].ToString();
                 comExtent.Text = gridView3.GetDataRow(gridView3.FocusedRowHandle)["RP_Value1"].ToString();
                 comExtent1.Text = gridView3.GetDataRow(gridView3.FocusedRowHandle)["RP_Value2"].ToString();
@@ -1519,7 +1519,7 @@ namespace SalesSystem.Sales.Q
             this.btnClear.Visible = false;
             strAorE ="A";
             btnEdit.Text = "修改";
-            rows = 0;
+            editRowHandle = 0;
 
         }
 
@@ -1557,29 +1557,29 @@ namespace SalesSystem.Sales.Q
                 {
                     for (int i = 0; i < rs.Tables[0].Rows.Count; i++)
                     {
-                        string aa = "";
+                        string strExtentFound = "";
                         for (int j = 0; j < comExtent.Properties.Items.Count; j++)
                         {
                             if (VarAbstr.GetInfoCode(rs.Tables[0].Rows[i]["PARA_VALUE1"].ToString(), "-") == comExtent.Properties.Items[j].ToString())
                             {
-                                aa = "ex";
+                                strExtentFound = "ex";
                             }
                         }
 
-                        if (aa != "ex")
+                        if (strExtentFound != "ex")
                         {
                             comExtent.Properties.Items.Add(VarAbstr.GetInfoCode(rs.Tables[0].Rows[i]["PARA_VALUE1"].ToString(), "-"));
                         }
-                        string bb = "";
+                        string strExtent1Found = "";
                         for (int j = 0; j < comExtent1.Properties.Items.Count; j++)
                         {
                             if (VarAbstr.GetInfoName(rs.Tables[0].Rows[i]["PARA_VALUE1"].ToString(), "-") == comExtent1.Properties.Items[j].ToString())
                             {
-                                bb = "ex";
+                                strExtent1Found = "ex";
                             }
                         }
 
-                        if (bb != "ex")
+                        if (strExtent1Found != "ex")
                         {
                             comExtent1.Properties.Items.Add(VarAbstr.GetInfoName(rs.Tables[0].Rows[i]["PARA_VALUE1"].ToString(), "-"));
                         }

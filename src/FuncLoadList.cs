@@ -630,7 +630,7 @@ namespace SalesSystem
         {
             try
             {
-                string[] Array;
+                string[] strCustCodeName;
                 // The dialog passes its result through VarAbstr.strCust_No and strCust_Name. Both
                 // must be non-empty, or an empty array is returned. Failures return null, so
                 // callers must check for both.
@@ -639,14 +639,13 @@ namespace SalesSystem
                 CheckCust.Dispose();
                 if (VarAbstr.strCust_No != "" && VarAbstr.strCust_Name != "")
                 {
-                    string[] strCust = { VarAbstr.strCust_No, VarAbstr.strCust_Name };
-                    Array = strCust;
+                    strCustCodeName = new string[] { VarAbstr.strCust_No, VarAbstr.strCust_Name };
                 }
                 else
                 {
-                    Array = new string[0];
+                    strCustCodeName = new string[0];
                 }
-                return Array;
+                return strCustCodeName;
             }
             catch { return null; }
         }
@@ -657,7 +656,7 @@ namespace SalesSystem
         {
             try
             {
-                string strAddress = "";
+                string strCustCode = "";
                 // Only active customers, with System_State 'Y', are matched. On duplicate names
                 // the first row wins. No match returns "" and failures return null.
                 string StrSql = "select Cust_Code,Cust_Name from T_custExisting where System_State = 'Y' and cust_name = '" + SqlQuote(strCustName) + "'";
@@ -665,10 +664,10 @@ namespace SalesSystem
                 DSet1 = VarAbstr.GetDataSetbysql(StrSql, "");
                 if (DSet1.Tables[0].Rows.Count > 0)
                 {
-                    strAddress = DSet1.Tables[0].Rows[0]["Cust_Code"].ToString();
+                    strCustCode = DSet1.Tables[0].Rows[0]["Cust_Code"].ToString();
                 }
 
-                return strAddress;
+                return strCustCode;
             }
             catch { return null; }
         }
@@ -705,7 +704,7 @@ namespace SalesSystem
         {
             try
             {
-                string strSaleName = "";
+                string strSupplierType = "";
                 CurrcACVen_Type.Properties.Items.Clear();
 
                 DataSet DSet1 = new DataSet();
@@ -723,7 +722,7 @@ namespace SalesSystem
                     // With no ACTYPE rows, CompanyCode is offered as the only item.
                     CurrcACVen_Type.Properties.Items.Add(VarAbstr.CompanyCode);
                 }
-                return strSaleName;
+                return strSupplierType;
             }
             catch { return ""; }
         }

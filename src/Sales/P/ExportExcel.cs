@@ -47,7 +47,6 @@ namespace SalesSystem.Sales.P
 
                 SaveFileDialog fileDialog = new SaveFileDialog();
                 fileDialog.Filter = "Excel文件 (*.xls)|*.xls";
-                DateTime Now = DateTime.Now;
                 fileDialog.FileName = strPCNo;
                 DialogResult result = fileDialog.ShowDialog();
                 if (result != DialogResult.OK)
@@ -188,7 +187,6 @@ namespace SalesSystem.Sales.P
 
                 SaveFileDialog fileDialog = new SaveFileDialog();
                 fileDialog.Filter = "Excel文件 (*.xls)|*.xls";
-                DateTime Now = DateTime.Now;
                 fileDialog.FileName = CurrPC_NO;
                 DialogResult result = fileDialog.ShowDialog();
                 if (result != DialogResult.OK)
@@ -289,7 +287,7 @@ namespace SalesSystem.Sales.P
         //收货确认清单
         public static DialogResult SetExportToExcel_RCL(string str_TC_WB_NO)
         {
-            DataSet DataSetA; string strSql = ""; double totQty = 0; int intCount = 0; string strCarNO = "";
+            DataSet DataSetA; string strSql = ""; double totWt = 0; int intCount = 0; string strCarNO = "";
 
             try
             {
@@ -305,7 +303,6 @@ namespace SalesSystem.Sales.P
 
                 SaveFileDialog fileDialog = new SaveFileDialog();
                 fileDialog.Filter = "Excel文件 (*.xls)|*.xls";
-                DateTime Now = DateTime.Now;
                 fileDialog.FileName = str_TC_WB_NO;
                 DialogResult result = fileDialog.ShowDialog();
                 if (result != DialogResult.OK)
@@ -366,7 +363,7 @@ namespace SalesSystem.Sales.P
                     for (int i = 0; i < DSC.Tables[0].Rows.Count; i++)
                     {
                         BKweight = DSC.Tables[0].Rows[i]["BK_WT"].ToString();
-                        totQty = totQty + Microsoft.VisualBasic.Conversion.Val(BKweight);
+                        totWt = totWt + Microsoft.VisualBasic.Conversion.Val(BKweight);
                         mysheet.Cells[RowNum, 1] = DSC.Tables[0].Rows[i]["BK_CARGO_ID"].ToString();
                         // Zero or non-numeric weights leave the cell blank. The total still adds
                         // Val of each, which is 0 for those.
@@ -386,9 +383,9 @@ namespace SalesSystem.Sales.P
                             r.Insert(Excel.XlInsertShiftDirection.xlShiftDown, missing);
                         }
                     }
-                    if (totQty != 0)
+                    if (totWt != 0)
                     {
-                        mysheet.Cells[24 + InsertRows, 13] = totQty.ToString();
+                        mysheet.Cells[24 + InsertRows, 13] = totWt.ToString();
                     }
                 }
 
@@ -435,7 +432,6 @@ namespace SalesSystem.Sales.P
 
                 SaveFileDialog fileDialog = new SaveFileDialog();
                 fileDialog.Filter = "Excel文件 (*.xls)|*.xls";
-                DateTime Now = DateTime.Now;
                 fileDialog.FileName = CurrPC_NO;
                 DialogResult result = fileDialog.ShowDialog();
                 if (result != DialogResult.OK)
@@ -483,7 +479,7 @@ namespace SalesSystem.Sales.P
 
                 // The template's item table starts on sheet row 10 (1-based).
                 int NROW = 10;
-                int intTot1 = 0; decimal decTot2 = 0;
+                int intTotPcs = 0; decimal decTotWt = 0;
                 strSql = "select PC_CD_NO,PC_ShipperName,PC_ConsigneeName,PC_PCS,";
                 strSql += "cast(PC_WT as real)PC_WT,cast(PC_Value as real)PC_Value,PC_CCY_Code,PC_GoodsName ";
                 strSql = strSql + "from TB_TransTruckDet where PC_No='" + SqlText(CurrPC_NO) + "'";
@@ -499,8 +495,8 @@ namespace SalesSystem.Sales.P
                         mysheet.Cells[NROW, 4] = DataSetA.Tables[0].Rows[i]["PC_PCS"].ToString();
                         mysheet.Cells[NROW, 5] = DataSetA.Tables[0].Rows[i]["PC_WT"].ToString();
                         // Pieces are whole numbers, weights keep their fractions.
-                        intTot1 += (int)Microsoft.VisualBasic.Conversion.Val(DataSetA.Tables[0].Rows[i]["PC_PCS"].ToString());
-                        decTot2 += (decimal)Microsoft.VisualBasic.Conversion.Val(DataSetA.Tables[0].Rows[i]["PC_WT"].ToString());
+                        intTotPcs += (int)Microsoft.VisualBasic.Conversion.Val(DataSetA.Tables[0].Rows[i]["PC_PCS"].ToString());
+                        decTotWt += (decimal)Microsoft.VisualBasic.Conversion.Val(DataSetA.Tables[0].Rows[i]["PC_WT"].ToString());
                         mysheet.Cells[NROW, 6] = DataSetA.Tables[0].Rows[i]["PC_Value"].ToString();
                         mysheet.Cells[NROW, 7] = DataSetA.Tables[0].Rows[i]["PC_CCY_Code"].ToString();
                         // The package type is fixed text for every row.
@@ -515,8 +511,8 @@ namespace SalesSystem.Sales.P
                     }
                     // Totals go to the header area on row 7 and are written only when there are
                     // detail rows.
-                    mysheet.Cells[7, 2] = intTot1.ToString();
-                    mysheet.Cells[7, 4] = decTot2.ToString();
+                    mysheet.Cells[7, 2] = intTotPcs.ToString();
+                    mysheet.Cells[7, 4] = decTotWt.ToString();
                 }
 
                 mybook.Save();
@@ -555,7 +551,6 @@ namespace SalesSystem.Sales.P
 
                 SaveFileDialog fileDialog = new SaveFileDialog();
                 fileDialog.Filter = "Excel文件 (*.xls)|*.xls";
-                DateTime Now = DateTime.Now;
                 fileDialog.FileName = CurrPC_NO;
                 DialogResult result = fileDialog.ShowDialog();
                 if (result != DialogResult.OK)
@@ -799,9 +794,9 @@ namespace SalesSystem.Sales.P
             {
                 Excel.Application excel = new Excel.ApplicationClass();
 
-                object a = System.Type.Missing;
+                object missing = System.Type.Missing;
                 excel.Visible = false;
-                Excel.Workbook MyBook = excel.Workbooks.Open(Fil, a, a, a, a, a, a, a, a, a, a, a, a, a, a);
+                Excel.Workbook MyBook = excel.Workbooks.Open(Fil, missing, missing, missing, missing, missing, missing, missing, missing, missing, missing, missing, missing, missing, missing);
 
                 Excel.Worksheet MySheet = (Excel.Worksheet)MyBook.Worksheets[1];
 
@@ -814,8 +809,8 @@ namespace SalesSystem.Sales.P
                 if (IsNotDelThe == 1)
                 {
                     // Interop row 3 is the same row that OperateExcel deletes as Aspose index 2.
-                    Excel.Range r = MySheet.Rows[3, a] as Excel.Range;
-                    r.Delete(a);
+                    Excel.Range r = MySheet.Rows[3, missing] as Excel.Range;
+                    r.Delete(missing);
                     excel.ActiveWindow.SplitRow = 2;
                     excel.ActiveWindow.FreezePanes = true;
                 }
@@ -833,8 +828,8 @@ namespace SalesSystem.Sales.P
                 
                 if (IsDelCol == 1)
                 {
-                    Excel.Range r = MySheet.Columns[1, a] as Excel.Range;
-                    r.Delete(a);
+                    Excel.Range r = MySheet.Columns[1, missing] as Excel.Range;
+                    r.Delete(missing);
                 }
                 MyBook.Save();
                 excel.Quit();
@@ -864,8 +859,7 @@ namespace SalesSystem.Sales.P
             {
                 SaveFileDialog fileDialog = new SaveFileDialog();
                 fileDialog.Filter = "Excel文件 (*.xls)|*.xls";
-                DateTime Now = DateTime.Now;
-                fileDialog.FileName = FName + Now.ToString("yyyyMMdd");
+                fileDialog.FileName = FName + DateTime.Now.ToString("yyyyMMdd");
                 DialogResult result = fileDialog.ShowDialog();
                 if (result != DialogResult.OK)
                 {
@@ -874,7 +868,7 @@ namespace SalesSystem.Sales.P
                     return "No";
                 }
 
-                string strF = fileDialog.FileName.ToString();
+                string strF = fileDialog.FileName;
                 FileInfo t = new FileInfo(strF);
                 if (t.Exists)
                 {
@@ -1020,7 +1014,6 @@ namespace SalesSystem.Sales.P
 
                 SaveFileDialog fileDialog = new SaveFileDialog();
                 fileDialog.Filter = "Excel文件 (*.xls)|*.xls";
-                DateTime Now = DateTime.Now;
                 // The container or cargo number names both the default file and the first sheet.
                 // Characters that are invalid in a sheet name make the rename throw.
                 fileDialog.FileName = DataSetA.Tables[0].Rows[0]["BK_INOUT_CARGO_NO"].ToString().Trim() + "拆柜&派送清单";
@@ -1031,7 +1024,7 @@ namespace SalesSystem.Sales.P
                     return DialogResult.No;
                 }
 
-                string strF = fileDialog.FileName.ToString();
+                string strF = fileDialog.FileName;
                 string strTempFil = Environment.CurrentDirectory + "\\FmtList\\拆柜&派送清单.xls";
                 FileInfo t = new FileInfo(strF);
                 if (t.Exists)
@@ -1217,13 +1210,13 @@ namespace SalesSystem.Sales.P
             /// </summary>
             public static void Kill(Microsoft.Office.Interop.Excel.Application excel)
             {
-                IntPtr t = new IntPtr(excel.Hwnd);
-                int k = 0;
-                // k stays 0 if the handle has no owning thread. GetProcessById(0) then fails
+                IntPtr hwnd = new IntPtr(excel.Hwnd);
+                int processId = 0;
+                // processId stays 0 if the handle has no owning thread. GetProcessById(0) then fails
                 // rather than killing Excel.
-                GetWindowThreadProcessId(t, out k);
-                System.Diagnostics.Process p = System.Diagnostics.Process.GetProcessById(k);
-                p.Kill();
+                GetWindowThreadProcessId(hwnd, out processId);
+                System.Diagnostics.Process process = System.Diagnostics.Process.GetProcessById(processId);
+                process.Kill();
             }
         }
     }
